@@ -1,0 +1,104 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LidPartSix : MonoBehaviour {
+    public Text wntext;
+    public GameObject two;
+    private int contrls = 0;
+    private float rotationRate = 3f;
+    public float Angle;
+
+    public float speedFactor = 1.0f;
+
+    public Transform currenttr;
+    public Transform rot1;
+    public Transform rot2;
+    public Transform rot3;
+
+    public AudioClip audi;
+
+    public int cont1;
+    public int cont2;
+    public int cont3;
+
+    public float axisobj;
+
+    public float zRotCounter = 0.0f;
+    public float zRotLimit = 2f;
+    public float lastEulerZ;
+    void OnMouseDown() {
+        contrls = 1;
+    }
+    void OnMouseUp() {
+        contrls = 0;
+    }
+
+  
+
+    // Use this for initialization
+    void Start() {
+        currenttr = rot1;
+    }
+
+    // Update is called once per frame
+    void Update() {
+        axisobj = two.transform.rotation.y - currenttr.transform.rotation.y;
+        Angle = two.transform.rotation.eulerAngles.y;
+
+        // Snaps only while the ring is not held. Angles from 30 to 150 go to rot1, 151 to 270 to
+        // rot2, and 271 to 359 or 1 to 29 to rot3; a value in a gap, such as 150.5 or 0.5, stays
+        // put.
+        if (contrls == 0) {
+            if (Angle < 150 && Angle > 30) {
+                currenttr = rot1;
+
+                // A speedFactor of 1 reaches the target in one frame; smaller values ease in over
+                // several frames.
+                two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
+
+
+            }
+            if (Angle < 270 && Angle > 151) {
+                currenttr = rot2;
+                two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
+
+            }
+            if ((Angle < 359 && Angle > 271) || (Angle > 1 && Angle < 29)) {
+                currenttr = rot3;
+                two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
+
+            }
+        }
+
+        zRotCounter += two.transform.rotation.eulerAngles.y - lastEulerZ;
+        lastEulerZ = two.transform.rotation.eulerAngles.y;
+
+
+
+        // Clicks once per 2 degrees of turn; the reset drops the excess, so a 10-degree frame
+        // still clicks only once.
+        if (Mathf.Abs(zRotCounter) > zRotLimit) {
+            zRotCounter = 0;
+            AudioSource x = GetComponent<AudioSource>();
+            x.clip = audi;
+            x.Play();
+
+        }
+
+
+        foreach (Touch touch in Input.touches) {
+
+            if (contrls == 1) {
+                if (touch.phase == TouchPhase.Moved) {
+                    two.transform.Rotate(Vector3.up * touch.deltaPosition.x * -rotationRate, Space.World);
+                }
+            }
+        }
+
+
+
+
+
+
+    }
+}

@@ -1,0 +1,146 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Drags the object in two around world up while held and snaps it into one of three positions when
+/// let go.
+/// </summary>
+public class TouchRotatorFour : MonoBehaviour {
+    public Text wntext;
+    public GameObject two;
+
+    private int contrls;
+    public float Angle;
+    public Transform currenttr;
+    public Transform SnapPointOne;
+    public Transform SnapPointTwo;
+    public Transform SnapPointThree;
+    public AudioClip audi;
+    public int cont1;
+    public int cont2;
+    public int cont3;
+    public float AxisDifference;
+    public float zRotCounter = 0;
+    public float lastEulerZ;
+
+    private float rotationRate = 3;
+    public float speedFactor = 1;
+    public float zRotLimit = 2f;
+
+
+    void OnMouseDown()
+    {
+        contrls = 1;
+
+    }
+
+    void OnMouseUp()
+    {
+        contrls = 0;
+
+    }
+
+
+
+    void Start()
+    {
+        // Update dereferences currenttr before any band can match, so it starts at SnapPointOne.
+        currenttr = SnapPointOne;
+
+    }
+
+
+
+    void Update()
+    {
+
+        AxisDifference = two.transform.rotation.y - currenttr.transform.rotation.y;
+
+        Angle = two.transform.rotation.eulerAngles.y;
+
+
+        // Only a released piece is snapped. While pressed, drags move it freely.
+        if (contrls == 0)
+        {
+
+            if ((Angle < 150) && (Angle > 30))
+            {
+
+                currenttr = SnapPointOne;
+
+                two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
+
+            }
+
+
+            if ((Angle < 270) && (Angle > 151))
+            {
+
+                currenttr = SnapPointTwo;
+
+                two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
+
+            }
+
+
+            if ((Angle < 359) && (Angle > 271) || (Angle > 1) && (Angle < 29))
+            {
+
+                currenttr = SnapPointThree;
+
+                two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
+
+            }
+        }
+
+        // Yaw runs 0..360, so passing through 0 adds about ±360 and plays a click.
+        zRotCounter += two.transform.rotation.eulerAngles.y - lastEulerZ;
+        lastEulerZ = two.transform.rotation.eulerAngles.y;
+
+        if (Mathf.Abs(zRotCounter) > zRotLimit)
+        {
+            zRotCounter = 0;
+
+
+            AudioSource aud = GetComponent<AudioSource>();
+            aud.clip = audi;
+            aud.Play();
+        }
+
+
+
+
+
+        {
+            foreach (Touch touch in Input.touches)
+            {
+
+                if (contrls == 1)
+                {
+                    if (touch.phase == TouchPhase.Began)
+                    {
+                    }
+                    else if (touch.phase == TouchPhase.Moved)
+                    {
+                        // All moved touches add up, so two fingers each sliding 5 pixels right
+                        // turn the piece -30 degrees.
+                        two.transform.Rotate(Vector3.up * touch.deltaPosition.x * -rotationRate, Space.World);
+
+                    }
+                    else if (touch.phase == TouchPhase.Ended)
+                    { }
+
+                }
+                else
+                {
+
+                }
+            }
+        }
+
+
+
+
+    }
+
+}

@@ -1,0 +1,147 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Turns the object in two about world up while pressed. Once released, it snaps to one of three
+/// points.
+/// </summary>
+public class alti2 : MonoBehaviour {
+    public Text wntext;
+    public GameObject two;
+
+    private int contrls;
+    public float Angle;
+    public Transform currenttr;
+    public Transform SnapPointOne;
+    public Transform SnapPointTwo;
+    public Transform SnapPointThree;
+    public AudioClip audi;
+    public int cont1;
+    public int cont2;
+    public int cont3;
+    public float AxisDifference;
+    public float zRotCounter = 0;
+    public float lastEulerZ;
+
+    private float rotationRate = 3;
+    public float speedFactor = 1;
+    public float zRotLimit = 2f;
+
+
+    void OnMouseDown()
+    {
+        contrls = 1;
+
+    }
+
+    void OnMouseUp()
+    {
+        contrls = 0;
+
+    }
+
+
+
+    void Start()
+    {
+        // Leaving currenttr null would throw in the first Update, which reads it before any band
+        // matches.
+        currenttr = SnapPointOne;
+
+    }
+
+
+
+    void Update()
+    {
+
+        AxisDifference = two.transform.rotation.y - currenttr.transform.rotation.y;
+
+        Angle = two.transform.rotation.eulerAngles.y;
+
+
+        // Snapping only runs while released, so it never fights a drag in progress.
+        if (contrls == 0)
+        {
+
+            if ((Angle < 150) && (Angle > 30))
+            {
+
+                currenttr = SnapPointOne;
+
+                two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
+
+            }
+
+
+            if ((Angle < 270) && (Angle > 151))
+            {
+
+                currenttr = SnapPointTwo;
+
+                two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
+
+            }
+
+
+            if ((Angle < 359) && (Angle > 271) || (Angle > 1) && (Angle < 29))
+            {
+
+                currenttr = SnapPointThree;
+
+                two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
+
+            }
+        }
+
+        zRotCounter += two.transform.rotation.eulerAngles.y - lastEulerZ;
+        // lastEulerZ starts at 0, so a yaw not near 0 on the first frame clicks at once.
+        lastEulerZ = two.transform.rotation.eulerAngles.y;
+
+        if (Mathf.Abs(zRotCounter) > zRotLimit)
+        {
+            zRotCounter = 0;
+
+
+            // Needs an AudioSource on this object. Play restarts the clip, so fast turns cut each
+            // click short.
+            AudioSource aud = GetComponent<AudioSource>();
+            aud.clip = audi;
+            aud.Play();
+        }
+
+
+
+
+
+        {
+            foreach (Touch touch in Input.touches)
+            {
+
+                if (contrls == 1)
+                {
+                    if (touch.phase == TouchPhase.Began)
+                    {
+                    }
+                    else if (touch.phase == TouchPhase.Moved)
+                    {
+                        two.transform.Rotate(Vector3.up * touch.deltaPosition.x * -rotationRate, Space.World);
+
+                    }
+                    else if (touch.phase == TouchPhase.Ended)
+                    { }
+
+                }
+                else
+                {
+
+                }
+            }
+        }
+
+
+
+
+    }
+
+}

@@ -1,0 +1,108 @@
+using UnityEngine;
+
+/// <summary>
+/// Fuel cap: turning it with a finger raises it until it lifts off, then opens the fuel view.
+/// </summary>
+public class fuelKapak : MonoBehaviour
+{
+    public int contms;//sc.tan 1 olursa basılı tutunuyor 0 iken hareket etmiyor
+    public float Angle;//kapagin açısını almak için
+    public GameObject solkpks;//ilgili kapak
+    public AudioSource audi; //ses
+    public AudioClip audiikis;
+    public BoxCollider boxcol;
+    public int scOff;
+    public Rigidbody solkRigid;
+    public cameraElect camelect;
+    float minY;
+    float maxY = 0.45f;
+    public float minTurn;
+    public float maxTurn = 350;
+    public float zRotCounter;
+    public float zRotLimit = 2f;
+    float baseAngle;
+    public float basevect;
+    public float yEksen;
+    public float Yukselis;
+    public float YEksenS;
+    public float musicCont;
+
+    void Start()
+    {
+
+    }
+    private void OnMouseDown()
+    {
+        if (scOff == 0)
+        {
+            contms = 1;
+        }
+    }
+    private void OnMouseUp()
+    {
+        contms = 0;
+    }
+    void Update()
+    {
+        // z is compared with the y angle stored last frame, so the counter runs on the z/y
+        // difference and not on a z change.
+        zRotCounter += solkpks.transform.localEulerAngles.z - Angle;
+        Angle = solkpks.transform.localEulerAngles.y;
+        YEksenS = solkpks.transform.localPosition.y;
+        // Above a 2 degree build-up the cap rises; Yukselis adds the touch-start height plus 0.01
+        // each time, so it climbs faster the higher the cap already was.
+        if (Mathf.Abs(zRotCounter) > zRotLimit)
+        {
+            Yukselis += yEksen + 0.01f;
+            float yyy = Mathf.Clamp(Yukselis, minY, maxY);
+            solkpks.transform.localPosition = new Vector3(solkpks.transform.localPosition.x,yyy,solkpks.transform.localPosition.z);
+            if (!audi.isPlaying && musicCont == 0)
+            {
+                audi.PlayOneShot(audiikis, 1f);
+            }
+            zRotCounter = 0;
+        }
+        // At a height of 0.42, under the 0.45 clamp, the cap is released to physics, the view is
+        // opened, and the sound and this block are shut off for good.
+        if(YEksenS > 0.42f && scOff == 0)
+        {
+            contms = 0;
+            camelect.FuelKapakAcik = 1;
+            camelect.fuelBakSc();
+            solkRigid.isKinematic = false;
+            musicCont = 1;
+            scOff = 1;
+        }
+        foreach (Touch touch in Input.touches)
+        {
+            if (contms == 1)
+            {
+                // The touch start angle around the cap's screen point sets the base, so the cap
+                // turns relative to where the finger first landed.
+                if (touch.phase == TouchPhase.Began)
+                {
+                    //anlık açının alınması
+                    Vector3 dir = Camera.main.WorldToScreenPoint(solkpks.transform.position);
+                    dir = Input.mousePosition - dir;
+                    baseAngle = Mathf.Atan2(dir.y, dir.x) * Mathf.Rad2Deg;
+                    basevect = solkpks.transform.localEulerAngles.y;
+                    yEksen = solkpks.transform.localPosition.y;
+                }
+                else if (touch.phase == TouchPhase.Moved)
+                {
+                    //dokunulanın açısını alıyor
+                    Vector3 dir = Camera.main.WorldToScreenPoint(solkpks.transform.position);
+                    dir = Input.mousePosition - dir;
+                    float angle = Mathf.Atan2(dir.y, dir.x) * Mathf.Rad2Deg - baseAngle;
+                    // Negated so that a counter-clockwise finger arc turns the cap the opposite
+                    // way about y.
+                    solkpks.transform.localEulerAngles = new Vector3(solkpks.transform.localEulerAngles.x, -angle + basevect, solkpks.transform.localEulerAngles.z);
+
+                }
+                else if( touch.phase == TouchPhase.Ended)
+                {
+                }
+            }
+        }
+    }
+}

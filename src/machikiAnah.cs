@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Start and Update are empty, so this component adds no behaviour.
+/// </summary>
+public class machikiAnah : MonoBehaviour
+{
+
+
+    void Start ()
+    {
+    }
+
+
+    void Update ()
+    {
+
+     
+    }
+
+
+
+
+
+}

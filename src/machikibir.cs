@@ -1,0 +1,96 @@
+using UnityEngine;
+
+/// <summary>
+/// Rotates two parts together by drag and clicks every zRotLimit degrees. It has no target window
+/// check.
+/// </summary>
+public class machikibir : MonoBehaviour
+{
+    public int contms = 0;
+    public float Angle = 0;
+    public float Angleiki = 0;
+    public BoxCollider solkapakcol;
+    public GameObject PrimaryPart;
+    public GameObject SecondaryPart;
+    public float zRotCounter = 0;
+    public float zRotLimit = 2;
+    public AudioSource audi;
+    public AudioClip audiikis;
+    public int AngleBirs = 0;
+    private float baseAngle;
+    public float basevect, basevectiki;
+
+    /// <summary>
+    /// Drags move the parts only while contms is 1, which runs from a press on this collider until
+    /// release.
+    /// </summary>
+    void OnMouseDown()
+    {
+        contms = 1;
+    }
+    void OnMouseUp()
+    {
+        contms = 0;
+    }
+    void Start()
+    {
+    }
+
+
+
+    void Update()
+    {
+        // Adds the primary part's per-frame z change. A wrap from 359 to 1 adds -358, so it also
+        // passes the limit and clicks.
+        zRotCounter += PrimaryPart.transform.localEulerAngles.z - Angle;
+        Angle = PrimaryPart.transform.localEulerAngles.z;
+
+        Angleiki = SecondaryPart.transform.localEulerAngles.z;
+        if (Mathf.Abs(zRotCounter) > zRotLimit)
+        {
+            zRotCounter = 0;
+            audi.clip = audiikis;
+            audi.Play();
+        }
+ 
+
+        foreach (Touch touch in Input.touches)
+        {
+
+
+
+            if (contms == 1)
+            {
+                if (touch.phase == TouchPhase.Began)
+                {
+                    // Anchors the drag with the pointer angle around the dial's screen position.
+                    Vector3 v3Pos = Camera.main.WorldToScreenPoint(PrimaryPart.transform.position);
+                    v3Pos = Input.mousePosition - v3Pos;
+                    baseAngle = Mathf.Atan2(v3Pos.y, v3Pos.x) * Mathf.Rad2Deg;
+                    basevect = PrimaryPart.transform.localEulerAngles.z;
+                    basevectiki = SecondaryPart.transform.localEulerAngles.z;
+
+                }
+                else if (touch.phase == TouchPhase.Moved)
+                {
+                    Vector3 v3Pos = Camera.main.WorldToScreenPoint(PrimaryPart.transform.position);
+                    v3Pos = Input.mousePosition - v3Pos;
+                    // Both parts turn by the negated pointer delta. A pointer move from 0 to 30
+                    // degrees lowers each z by 30.
+                    float angle = Mathf.Atan2(v3Pos.y, v3Pos.x) * Mathf.Rad2Deg - baseAngle;
+                    PrimaryPart.transform.localEulerAngles = new Vector3(PrimaryPart.transform.localEulerAngles.x, PrimaryPart.transform.localEulerAngles.y, -angle + basevect);
+                    SecondaryPart.transform.localEulerAngles = new Vector3(SecondaryPart.transform.localEulerAngles.x, SecondaryPart.transform.localEulerAngles.y, -angle + basevectiki);
+
+                }
+                else if (touch.phase == TouchPhase.Ended)
+                {
+                }
+            }
+        }
+
+    }
+
+
+
+
+}
