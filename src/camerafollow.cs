@@ -418,6 +418,7 @@ public class camerafollow : MonoBehaviour {
 		kapak2g.SetActive(true);
 		kapak3g.SetActive(true);
 		contrkapak1 = 1;
+		sfrcont.kpk1 = true;
 	}
 
 	public void kapakgiris2(){
@@ -433,6 +434,7 @@ public class camerafollow : MonoBehaviour {
 		kapak32g.SetActive(true);
 		backbutuı.SetActive(true);
 		contrkapak2 = 1;
+		sfrcont.kpk2 = true;
 	}
 
 	public void kapakgiris3(){
@@ -448,6 +450,7 @@ public class camerafollow : MonoBehaviour {
 		kapak33g.SetActive(true);
 		backbutuı.SetActive(true);
 		contrkapak3 = 1;
+		sfrcont.kpk3 = true;
 	}
 
 	public void kapakgiris4(){
@@ -463,6 +466,7 @@ public class camerafollow : MonoBehaviour {
 		kapak34g.SetActive(true);
 		backbutuı.SetActive(true);
 		contrkapak4 = 1;
+		sfrcont.kpk4 = true;
 	}
 
 	public void kapakgiris5(){
@@ -478,6 +482,7 @@ public class camerafollow : MonoBehaviour {
 		kapak35g.SetActive(true);
 		backbutuı.SetActive(true);
 		contrkapak5 = 1;
+		sfrcont.kpk5 = true;
 
 	}
 

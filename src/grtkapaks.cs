@@ -32,7 +32,7 @@ public class grtkapaks : MonoBehaviour
 
     public float zRotLimit = 2f;
     public BoxCollider colss;
-    public BoxMenuController BoxMenu;
+    public kutumachnscrpt BoxMenu;
     public int cont1;
     public int cont2;
     public int cont3;

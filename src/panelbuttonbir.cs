@@ -9,7 +9,7 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class panelbuttonbir : MonoBehaviour
 {
-    public BoxMenuController ktmachsc;
+    public kutumachnscrpt ktmachsc;
     public Sprite FirstSpriteOne;
     public Sprite SecondSpriteOne;
     public Sprite FirstSpriteTwo;

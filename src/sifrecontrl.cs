@@ -8,15 +8,15 @@ using UnityEngine.UI;
 /// </summary>
 public class sifrecontrl : MonoBehaviour {
 
-	public bir x1;
-	public iki x2;
-	public uc x3;
-	public dort x4;
-	public bes x5;
-	public alti x6;
-	public yedi x7;
+	public LidPartOne x1;
+	public LidPartTwo x2;
+	public LidPartThree x3;
+	public LidPartFour x4;
+	public LidPartFive x5;
+	public LidPartSix x6;
+	public TouchRotatorOne x7;
 	public sekiz x8;
-	public dokuz x9;
+	public LidPartNine x9;
 	public bir2 x12;
 	public iki2 x22;
 	public uc2 x32;
