@@ -83,8 +83,11 @@ namespace UnityEngine
 
     public class AnimationState
     {
+        internal Animation owner;
+        float speedValue = 1f;
         public string name;
-        public float speed = 1f;
+        /// <summary>Printed when set, after the Play it belongs to.</summary>
+        public float speed { get { return speedValue; } set { speedValue = value; Host.Effect("Speed anim " + owner.name + " \"" + name + "\" " + Host.Num(value)); } }
         public float time;
         public float normalizedTime;
         public float weight;
@@ -106,7 +109,7 @@ namespace UnityEngine
             get
             {
                 AnimationState s;
-                if (!states.TryGetValue(clipName, out s)) states[clipName] = s = new AnimationState { name = clipName };
+                if (!states.TryGetValue(clipName, out s)) states[clipName] = s = new AnimationState { name = clipName, owner = this };
                 return s;
             }
         }
