@@ -51,7 +51,7 @@ namespace UnityEngine
         {
             loading = false;
             foreach (var g in scene.ToArray())
-                if (g.activeInHierarchy) foreach (var c in g.components.ToArray()) Wake(c);
+                if (g.activeInHierarchy) foreach (var c in g.components.ToArray()) if (!c.awoke) Wake(c);
         }
 
         internal static void Register(GameObject g) { scene.Add(g); }
