@@ -23,8 +23,8 @@ public class  EnergyBoxSag: MonoBehaviour
 	public int kapakac;
 	public cameraElect camelect;
 
-	private float MinClamp = -0.2473f;
-	private float MaxClamp = 0.2861f;
+	private float MinClamp = -0.2635f;
+	private float MaxClamp = 0.270f;
 	private float rotationRate = 0.01f;
 	private float targetRot = 0.1f;
 
@@ -61,7 +61,7 @@ public class  EnergyBoxSag: MonoBehaviour
 					// -0.1.
 					rotatenskapak += tah.deltaPosition.x * -rotationRate;
 					rotkapak = Sangle - rotatenskapak;
-					// The x written is the accumulated drag clamped to -0.2473..0.2861.
+					// The x written is the accumulated drag clamped to -0.2635..0.270.
 					rotkapak = Mathf.Clamp (rotatenskapak, MinClamp, MaxClamp);
 
 					solkpks.transform.localPosition = new Vector3 (rotkapak, solkpks.transform.localPosition.y, solkpks.transform.localPosition.z);
