@@ -119,7 +119,8 @@ namespace UnityEngine
             return true;
         }
 
-        static void Fail(Exception ex)
+        /// <summary>Records a script's exception and logs it, as Unity does, and the frame goes on.</summary>
+        public static void Fail(Exception ex)
         {
             Exceptions.Add(ex);
             var frame = new System.Diagnostics.StackTrace(ex).GetFrames()?.FirstOrDefault(f => f.GetMethod()?.DeclaringType?.Assembly.GetName().Name == "Assembly-CSharp")?.GetMethod();
