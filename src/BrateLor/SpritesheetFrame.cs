@@ -49,8 +49,8 @@ namespace BrateLor
                 int frame = frameRange.random;
 
                 // With 8x8, frame 40 gives x = 0/8 = 0 and y = 5/8, so the offset is (0, 0.375).
-                float xOffset = (float)(frame % rows) / rows;
-                float yOffset = (float)(frame / rows) / columns;
+                float xOffset = (float)(frame % columns) / columns;
+                float yOffset = (float)(frame / columns) / rows;
 
                 renderer.sharedMaterial.SetTextureOffset("_MainTex",
                     new Vector2(xOffset, 1.0f - yOffset));
