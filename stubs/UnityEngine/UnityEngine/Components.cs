@@ -3,6 +3,7 @@
 // read back and prints what would be seen or heard.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -21,6 +22,7 @@ namespace UnityEngine
         /// <summary>Unity's built-in shaders by name; null for a name it doesn't know.</summary>
         public static Shader Find(string name) => Array.IndexOf(builtIn, name) >= 0 ? new Shader { name = name } : null;
         public static int PropertyToID(string name) { int id; if (!ids.TryGetValue(name, out id)) ids[name] = id = ids.Count + 1; return id; }
+        internal static string NameOf(int id) => ids.FirstOrDefault(kv => kv.Value == id).Key ?? "#" + id;
     }
 
     public class Material : Object
@@ -36,7 +38,7 @@ namespace UnityEngine
         public Material() { }
         void Set(string key, object value, string shown) { values[key] = value; Host.Effect("Material " + name + " " + key + " " + shown); }
         public void SetFloat(string n, float v) => Set(n, v, Host.Num(v));
-        public void SetFloat(int id, float v) => Set("#" + id, v, Host.Num(v));
+        public void SetFloat(int id, float v) => Set(Shader.NameOf(id), v, Host.Num(v));
         public float GetFloat(string n) { object v; return values.TryGetValue(n, out v) ? (float)v : 0f; }
         public void SetColor(string n, Color c) => Set(n, c, c.ToString());
         public void SetTextureOffset(string n, Vector2 v) => Set(n + "_ST.offset", v, v.ToString());
@@ -68,10 +70,11 @@ namespace UnityEngine
             set { mat = value; Host.Effect("Material " + name + " = " + (value == null ? "null" : value.name)); }
         }
         public Material sharedMaterial { get { return material; } set { material = value; } }
-        public void SetPropertyBlock(MaterialPropertyBlock properties) { block = properties; Host.Effect("PropertyBlock " + name); }
+        public void SetPropertyBlock(MaterialPropertyBlock properties) { block = properties; Host.Effect("PropertyBlock " + name + string.Concat(properties.values.Select(kv => " " + kv.Key + " " + kv.Value))); }
         public void GetPropertyBlock(MaterialPropertyBlock dest) { if (block != null) foreach (var kv in block.values) dest.values[kv.Key] = kv.Value; }
     }
     public class MeshRenderer : Renderer { }
+    public class ParticleSystemRenderer : Renderer { }
     public class SkinnedMeshRenderer : Renderer
     {
         readonly Dictionary<int, float> weights = new Dictionary<int, float>();
@@ -164,6 +167,7 @@ namespace UnityEngine
         public LightType type = LightType.Point;
     }
 
+    [RequireComponent(typeof(ParticleSystemRenderer))]
     public class ParticleSystem : Component
     {
         public bool isPlaying { get; private set; }
