@@ -372,6 +372,7 @@ public class camerafollow : MonoBehaviour {
 		if (gmctrl.machacildi == 1) {
 			machanahtarkeyal.SetActive(true);
 		}
+		machanahtarcont = 1;
 	}
 
 	/// <summary>
@@ -992,8 +993,7 @@ public class camerafollow : MonoBehaviour {
 	/// matching branch.
 	/// </summary>
 	public void backbutton(){
-		// machanahtarcont is set only by machanahtg. machanahtarg moves to the same mount without
-		// raising any flag.
+		// machanahtarcont is set by machanahtg and machanahtarg, which move to the same mount.
 		if (machanahtarcont == 1) {
 			backbutuı.SetActive(false);
 			cam1.enabled = true;

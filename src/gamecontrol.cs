@@ -145,8 +145,7 @@ public class gamecontrol : MonoBehaviour
         kapaksphere35.material = mat1;
         kapaksphere36.material = mat1;
         kapaksphere37.material = mat1;
-        // kapaksphere38 is neither set here nor switched on later, so it keeps whatever material
-        // it has in the scene.
+        kapaksphere38.material = mat1;
         kapaksphere39.material = mat1;
         kapaksphere40.material = mat1;
         kapaksphere41.material = mat1;
@@ -304,7 +303,7 @@ public class gamecontrol : MonoBehaviour
         kapaksphere27.material = mat2;
 
         yield return new WaitForSeconds(2f);
-        // Last group, 28 to 45, again without 38.
+        // Last group, 28 to 45.
         kapaksphere28.material = mat2;
         kapaksphere29.material = mat2;
         kapaksphere30.material = mat2;
@@ -315,6 +314,7 @@ public class gamecontrol : MonoBehaviour
         kapaksphere35.material = mat2;
         kapaksphere36.material = mat2;
         kapaksphere37.material = mat2;
+        kapaksphere38.material = mat2;
         kapaksphere39.material = mat2;
         kapaksphere40.material = mat2;
         kapaksphere41.material = mat2;
