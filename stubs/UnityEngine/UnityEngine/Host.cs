@@ -41,7 +41,7 @@ namespace UnityEngine
             scene.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); loads.Clear();
             Effects.Clear(); Exceptions.Clear();
             loading = inFrame = false;
-            Time.Reset(); Input.Reset(); SceneManagement.SceneManager.Reset();
+            Time.Reset(); Input.Reset(); Random.InitState(0); SceneManagement.SceneManager.Reset();
             AudioListener.Reset();
         }
 
