@@ -388,7 +388,6 @@ public class basesceneAwakeSc : MonoBehaviour
 		mercuryBicakKanatbir.transform.localEulerAngles = new Vector3(0, 0, 0);
 		mercurtBicakKanatiki.transform.localEulerAngles = new Vector3(0, 0, 0);
 
-		anmBase.levelAltiCoro();
 
 		if(GMControl.ProfContinueOne==1 && GMControl.profOneLvlCont==6)
 		{
