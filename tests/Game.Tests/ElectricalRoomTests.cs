@@ -319,6 +319,18 @@ namespace Game.Tests
             Assert.False(Saw("Play particles JeneratorPart"));
         }
 
+        [Fact]
+        public void FlickeringLightPulsesOverItsDuration()
+        {
+            Play("lightflic", "lightflic+Light", "frames=15");
+            var lt = Get<lightflic>().lt;
+            Assert.Equal(0.5f, lt.intensity, 3);                                                 // a quarter of the 1 s pulse
+            Then("frames=15");
+            Assert.Equal(0f, lt.intensity, 3);
+            Then("frames=30");
+            Assert.Equal(1f, lt.intensity, 3);
+        }
+
         static string[] Slider(string slider, string handler, int value) =>
             new[] { "gateDort." + slider + ".value=" + value.ToString(CultureInfo.InvariantCulture), "gateDort." + handler, "frames=1" };
 
