@@ -44,13 +44,12 @@ public class ObjOpenCloseOptical : MonoBehaviour {
 	int TeraziSolYatik=2;
 	int TeraziSagYatik=1;
 	/// <summary>
-	/// Pan values when empty. Left pans 1 against 2 and right pans 4 against 1 give a tipped start,
-	/// and the removal code restores 1, 2, 3 and 1, so the third pan's reset value differs from its
-	/// start.
+	/// Pan values when empty. Left pans 1 against 2 and right pans 3 against 1 give a tipped start,
+	/// and the removal code restores the same 1, 2, 3 and 1.
 	/// </summary>
 	int WeightS = 1;
 	int WighttSS=2;
-	int WeightSSS=4;
+	int WeightSSS=3;
 	int WeightSSSS=1;
 	public int agirlikVars,agirlikvarss,agirlikvarsss,agirlikvarssss;
 	// Use this for initialization
