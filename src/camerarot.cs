@@ -252,7 +252,7 @@ public class camerarot : MonoBehaviour
             creditstwo.SetActive(true);
             optionstwo.SetActive(true);
             quitTwo.SetActive(true);
-            sldonescrpt.musicslider.value = gmctnrls.SoundVolTwos;
+            sldtwoscrpt.musicslider.value = gmctnrls.SoundVolTwos;
             sldtwoscrpt.enabled=true;
             sldtwoscrpt.SliderCheck();
             sldtwoscrpt.slidervol();            
@@ -291,7 +291,7 @@ public class camerarot : MonoBehaviour
             optionsthree.SetActive(true);
             creditsthree.SetActive(true);
             quitThree.SetActive(true);
-            sldonescrpt.musicslider.value = gmctnrls.SoundVolThrees;
+            sldthreescrpt.musicslider.value = gmctnrls.SoundVolThrees;
             sldthreescrpt.enabled=true;
             sldthreescrpt.SliderCheck();
             sldthreescrpt.slidervol();
@@ -306,7 +306,7 @@ public class camerarot : MonoBehaviour
             optionsthree.SetActive(true);
             creditsthree.SetActive(true);
             quitThree.SetActive(true);
-            sldonescrpt.musicslider.value = gmctnrls.SoundVolThrees;
+            sldthreescrpt.musicslider.value = gmctnrls.SoundVolThrees;
             sldthreescrpt.enabled=true;
             sldthreescrpt.SliderCheck();
             sldthreescrpt.slidervol();
