@@ -75,8 +75,7 @@ public class kutusagkapakproftwo : MonoBehaviour
                 solkpks.transform.rotation = Quaternion.Slerp(solkpks.transform.rotation, solKapakstr.rotation, targetRot);
                 
             }
-            // musiccont is never set here, so this block runs every frame after opening. The sound
-            // replays, and drag stays possible while the lid is held.
+            // musiccont makes this run once and also stops further dragging.
             if (Angle > 130 && musiccont == 0)
             {
                 audi.PlayOneShot(audiikis, 1f);
@@ -84,6 +83,7 @@ public class kutusagkapakproftwo : MonoBehaviour
                 solkapakarrow.SetActive(false);
 
                 keytouchtwoprf.sagkapakacik = 1;
+                musiccont = 1;
             }
         }
 
