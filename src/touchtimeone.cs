@@ -113,10 +113,10 @@ public class touchtimeone : MonoBehaviour
         //Anahtardelik butonu tiklandiginda komutlarin calismasi icin kullanilan komuttur
         //Anahat delik butonu tiklanip uzun sure tutulmazsa maybe kapýsýnýn acilcagidair
         cnts = 1;
-        solrend.material = matopen;
-        sagrend.material = matopen;
-        sagrendiki.material = matopen;
-        solrendiki.material = matopen;
+        solrend.material = mattouch;
+        sagrend.material = mattouch;
+        sagrendiki.material = mattouch;
+        solrendiki.material = mattouch;
     }
 
     void OnMouseUp()
@@ -164,10 +164,10 @@ public class touchtimeone : MonoBehaviour
                 solkapakcont.enabled = true;
                 solkapakcont.pressopen = true;
                 sagkapakcont.pressopen = true;
-                solrend.material = mattouch;
-                sagrend.material = mattouch;
-                sagrendiki.material = mattouch;
-                solrendiki.material = mattouch;
+                solrend.material = matopen;
+                sagrend.material = matopen;
+                sagrendiki.material = matopen;
+                solrendiki.material = matopen;
                 // The lids are tipped slightly in opposite directions to show they are loose.
                 kapaksol.transform.localEulerAngles = new Vector3(0, 0, -3);
                 kapaksag.transform.localEulerAngles = new Vector3(0, 0, 3);
