@@ -94,7 +94,7 @@ public class crystalKutuSc : MonoBehaviour
                     rotatenskapak +=touch.deltaPosition.y *-rotationRate/20;
                     float zvecttur = FirstTouch - rotatenskapak;
                     zvecttur = Mathf.Clamp(zvecttur, MinClamp, MaxClamp);
-                    solkpks.transform.localPosition = new Vector3(solkpks.transform.localPosition.x , zvecttur,solkpks.transform.localEulerAngles  .z);
+                    solkpks.transform.localPosition = new Vector3(solkpks.transform.localPosition.x , zvecttur,solkpks.transform.localPosition.z);
                 }
                 else if (touch.phase == TouchPhase.Ended)
                 {
