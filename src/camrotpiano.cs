@@ -666,7 +666,7 @@ public class camrotpiano : MonoBehaviour
             saatBoxColl.enabled=false;
         }
 
-        if(saatkapakacik==1 && saatBoxDondu==1)
+        if(saatboxkapakacik==1 && saatBoxDondu==1)
         {
             saatboxBakUst.SetActive(false);
             saatboxBakAlt.SetActive(false);
