@@ -99,6 +99,9 @@ public class GlassJarShatter : MonoBehaviour
         Piece35.isKinematic = true;
         Piece36.isKinematic = true;
         Piece37.isKinematic = true;
+        Piece38.isKinematic = true;
+        Piece39.isKinematic = true;
+        Piece40.isKinematic = true;
     }
     // Update is called once per frame
     void Update()
@@ -167,5 +170,8 @@ public class GlassJarShatter : MonoBehaviour
         Piece35.isKinematic = false;
         Piece36.isKinematic = false;
         Piece37.isKinematic = false;
+        Piece38.isKinematic = false;
+        Piece39.isKinematic = false;
+        Piece40.isKinematic = false;
     }
 }
