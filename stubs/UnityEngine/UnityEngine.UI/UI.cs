@@ -5,10 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine.UI
 {
-    public class Graphic : Behaviour
-    {
-        public Color color = Color.white;
-    }
+    public class Graphic : Behaviour { }
 
     public class Text : Graphic
     {
@@ -35,8 +32,6 @@ namespace UnityEngine.UI
 
     public class Button : Selectable
     {
-        public class ButtonClickedEvent : Events.UnityEvent { }
-        public ButtonClickedEvent onClick = new ButtonClickedEvent();
     }
 
     public class Slider : Selectable
@@ -44,41 +39,18 @@ namespace UnityEngine.UI
         float v;
         public float minValue = 0f;
         public float maxValue = 1f;
-        public bool wholeNumbers;
-        public class SliderEvent : Events.UnityEvent<float> { }
-        public SliderEvent onValueChanged = new SliderEvent();
-        /// <summary>Clamped to [minValue, maxValue]; a change calls onValueChanged as Unity's does.</summary>
+        /// <summary>Clamped to [minValue, maxValue].</summary>
         public float value
         {
             get { return v; }
             set
             {
-                float n = Mathf.Clamp(wholeNumbers ? Mathf.RoundToInt(value) : value, minValue, maxValue);
+                float n = Mathf.Clamp(value, minValue, maxValue);
                 if (n == v) return;
                 v = n;
                 Host.Effect("Slider " + name + " " + Host.Num(n));
-                onValueChanged.Invoke(n);
             }
         }
-    }
-}
-
-namespace UnityEngine.Events
-{
-    public class UnityEvent
-    {
-        readonly List<Action> calls = new List<Action>();
-        public void AddListener(Action call) { calls.Add(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
-        public void Invoke() { foreach (var c in calls.ToArray()) c(); }
-    }
-
-    public class UnityEvent<T>
-    {
-        readonly List<Action<T>> calls = new List<Action<T>>();
-        public void AddListener(Action<T> call) { calls.Add(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
-        public void Invoke(T arg) { foreach (var c in calls.ToArray()) c(arg); }
     }
 }
 
@@ -86,8 +58,6 @@ namespace UnityEngine
 {
     public class CanvasGroup : Behaviour
     {
-        public float alpha = 1f;
-        public bool interactable = true;
         public bool blocksRaycasts = true;
     }
 }

@@ -9,7 +9,6 @@ namespace UnityEngine
 {
     /// <summary>Assets (clips, materials, sprites...) are blank named placeholders.</summary>
     public class Texture : Object { }
-    public class Texture2D : Texture { }
     public class Sprite : Object { }
     public class AudioClip : Object { public float length = 1f; }
     public class AnimationClip : Object { public float length = 1f; }
@@ -28,13 +27,11 @@ namespace UnityEngine
     public class Material : Object
     {
         public Shader shader;
-        public Color color = Color.white;
-        public Texture mainTexture;
         public HideFlags hideFlags;
         public bool enableInstancing;
         internal readonly Dictionary<string, object> values = new Dictionary<string, object>();
         public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }
-        public Material(Material source) { shader = source.shader; color = source.color; mainTexture = source.mainTexture; name = source.name; foreach (var kv in source.values) values[kv.Key] = kv.Value; }
+        public Material(Material source) { shader = source.shader; name = source.name; foreach (var kv in source.values) values[kv.Key] = kv.Value; }
         public Material() { }
         void Set(string key, object value, string shown) { values[key] = value; Host.Effect("Material " + name + " " + key + " " + shown); }
         public void SetFloat(string n, float v) => Set(n, v, Host.Num(v));
@@ -43,8 +40,8 @@ namespace UnityEngine
         public void SetColor(string n, Color c) => Set(n, c, c.ToString());
         public void SetTextureOffset(string n, Vector2 v) => Set(n + "_ST.offset", v, v.ToString());
         public void SetTextureScale(string n, Vector2 v) => Set(n + "_ST.scale", v, v.ToString());
-        public Vector2 GetTextureOffset(string n) { object v; return values.TryGetValue(n + "_ST.offset", out v) ? (Vector2)v : Vector2.zero; }
-        public Vector2 GetTextureScale(string n) { object v; return values.TryGetValue(n + "_ST.scale", out v) ? (Vector2)v : Vector2.one; }
+        public Vector2 GetTextureOffset(string n) { object v; return values.TryGetValue(n + "_ST.offset", out v) ? (Vector2)v : new Vector2(0, 0); }
+        public Vector2 GetTextureScale(string n) { object v; return values.TryGetValue(n + "_ST.scale", out v) ? (Vector2)v : new Vector2(1, 1); }
     }
 
     [Flags] public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
@@ -82,8 +79,6 @@ namespace UnityEngine
         public float GetBlendShapeWeight(int index) { float v; return weights.TryGetValue(index, out v) ? v : 0f; }
     }
 
-    public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
-
     public class AnimationState
     {
         internal Animation owner;
@@ -92,10 +87,7 @@ namespace UnityEngine
         /// <summary>Printed when set, after the Play it belongs to.</summary>
         public float speed { get { return speedValue; } set { speedValue = value; Host.Effect("Speed anim " + owner.name + " \"" + name + "\" " + Host.Num(value)); } }
         public float time;
-        public float normalizedTime;
-        public float weight;
         public bool enabled;
-        public WrapMode wrapMode;
     }
 
     /// <summary>Legacy Animation: Play records the clip (a state is made for any name) and prints it.</summary>
@@ -103,8 +95,6 @@ namespace UnityEngine
     {
         readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         public AnimationClip clip;
-        public bool playAutomatically = true;
-        public WrapMode wrapMode;
         public string lastPlayed;
         public bool isPlaying { get; private set; }
         public AnimationState this[string clipName]
@@ -125,7 +115,6 @@ namespace UnityEngine
             Host.Effect("Play anim " + name + " \"" + animation + "\"");
             return true;
         }
-        public bool IsPlaying(string n) => isPlaying && lastPlayed == n;
         public void Stop() { isPlaying = false; Host.Effect("Stop anim " + name); }
         public void Stop(string n) { if (lastPlayed == n) isPlaying = false; Host.Effect("Stop anim " + name + " \"" + n + "\""); }
     }
@@ -135,13 +124,10 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1f;
         public float pitch = 1f;
-        public bool loop, mute, playOnAwake = true;
-        public float time;
         public bool isPlaying { get; private set; }
         static string ClipName(AudioClip c) => c == null ? "null" : c.name;
         public void Play() { isPlaying = true; Host.Effect("Play audio " + name + " " + ClipName(clip)); }
         public void Stop() { isPlaying = false; Host.Effect("Stop audio " + name); }
-        public void Pause() { isPlaying = false; Host.Effect("Pause audio " + name); }
         public void PlayOneShot(AudioClip c) { PlayOneShot(c, 1f); }
         public void PlayOneShot(AudioClip c, float volumeScale) { Host.Effect("PlayOneShot " + name + " " + ClipName(c) + " " + Host.Num(volumeScale)); }
     }
@@ -157,14 +143,9 @@ namespace UnityEngine
         public static float[] GetSpectrumData(int numSamples, int channel, FFTWindow window) => new float[numSamples];
     }
 
-    public enum LightType { Spot, Directional, Point, Area }
-
     public class Light : Behaviour
     {
         public float intensity = 1f;
-        public float range = 10f;
-        public Color color = Color.white;
-        public LightType type = LightType.Point;
     }
 
     [RequireComponent(typeof(ParticleSystemRenderer))]
@@ -185,7 +166,6 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         bool kinematic;
-        public bool useGravity = true;
         public bool detectCollisions = true;
         public float mass = 1f;
         public Vector3 velocity;
@@ -210,12 +190,11 @@ namespace UnityEngine
     public class Collider : Component
     {
         bool enabledValue = true;
-        public bool isTrigger;
         public bool enabled { get { return enabledValue; } set { enabledValue = value; } }
     }
-    public class BoxCollider : Collider { public Vector3 center; public Vector3 size = Vector3.one; }
-    public class SphereCollider : Collider { public Vector3 center; public float radius = 0.5f; }
-    public class MeshCollider : Collider { public Mesh sharedMesh; public bool convex; }
+    public class BoxCollider : Collider { }
+    public class SphereCollider : Collider { }
+    public class MeshCollider : Collider { public Mesh sharedMesh; }
 
     public class Collision
     {
@@ -228,8 +207,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float fieldOfView = 60f;
-        public float nearClipPlane = 0.3f;
-        public float farClipPlane = 1000f;
         /// <summary>The enabled camera tagged MainCamera.</summary>
         public static Camera main
         {
@@ -256,7 +233,6 @@ namespace UnityEngine
     public class Mesh : Object
     {
         readonly List<int[]> submeshes = new List<int[]> { new int[0] };
-        public Vector3[] vertices = new Vector3[0];
         public Vector3[] normals = new Vector3[0];
         public int subMeshCount { get { return submeshes.Count; } set { while (submeshes.Count < value) submeshes.Add(new int[0]); } }
         public int[] triangles { get { return submeshes[0]; } set { submeshes[0] = value; } }

@@ -1,5 +1,5 @@
 // Not Unity: the host's side of the stand-in engine. It keeps the scene's objects, sends Unity's
-// messages by reflection, runs frames, coroutines and invokes, and records every observable effect.
+// messages by reflection, runs frames and coroutines, and records every observable effect.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         static readonly List<GameObject> scene = new List<GameObject>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        static readonly List<Invocation> invokes = new List<Invocation>();
         static readonly List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
         internal static readonly List<AsyncOperation> loads = new List<AsyncOperation>();
@@ -38,7 +37,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (var g in scene) { g.destroyed = true; foreach (var c in g.components) c.destroyed = true; }
-            scene.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); loads.Clear();
+            scene.Clear(); coroutines.Clear(); destroyQueue.Clear(); loads.Clear();
             Effects.Clear(); Exceptions.Clear();
             loading = inFrame = false;
             Time.Reset(); Input.Reset(); Random.InitState(0); SceneManagement.SceneManager.Reset();
@@ -131,7 +130,7 @@ namespace UnityEngine
         static IEnumerable<Behaviour> Live() =>
             scene.ToArray().Where(g => !g.destroyed && g.activeInHierarchy).SelectMany(g => g.components.ToArray()).OfType<Behaviour>();
 
-        /// <summary>Runs one frame: Start for new scripts, FixedUpdate, Update, invokes, coroutines, LateUpdate, OnGUI.</summary>
+        /// <summary>Runs one frame: Start for new scripts, FixedUpdate, Update, coroutines, LateUpdate, OnGUI.</summary>
         public static void Frame()
         {
             inFrame = true;
@@ -139,7 +138,6 @@ namespace UnityEngine
             StartPending();
             foreach (var name in new[] { "FixedUpdate", "Update" })
                 foreach (var b in Live()) if (b.isActiveAndEnabled && b.started && !b.destroyed) Send(b, name);
-            foreach (var inv in invokes.ToArray()) RunInvoke(inv);
             foreach (var op in loads.ToArray()) op.Step();
             foreach (var co in coroutines.ToArray())
             {
@@ -167,7 +165,7 @@ namespace UnityEngine
             while (Time.time < end) Frame();
         }
 
-        // ---- coroutines and invokes ----
+        // ---- coroutines ----
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (!owner.gameObject.activeInHierarchy)
@@ -175,7 +173,7 @@ namespace UnityEngine
                 Effect("Log Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine { owner = owner, root = routine };
+            var co = new Coroutine { owner = owner };
             co.stack.Push(routine);
             coroutines.Add(co);
             Step(co);
@@ -198,31 +196,6 @@ namespace UnityEngine
             }
             co.done = true;
             coroutines.Remove(co);
-        }
-
-        internal static void StopCoroutine(MonoBehaviour owner, Coroutine co, IEnumerator routine, string method = null)
-        {
-            foreach (var c in coroutines.ToArray())
-                if (c.owner == owner && (c == co || (routine != null && c.root == routine) || method == "*" ||
-                    (method != null && c.root.GetType().Name.Contains("<" + method + ">"))))
-                { coroutines.Remove(c); c.done = true; }
-        }
-
-        class Invocation { public MonoBehaviour owner; public string method; public float at, repeat; }
-
-        internal static void Invoke(MonoBehaviour owner, string method, float time, float repeat) =>
-            invokes.Add(new Invocation { owner = owner, method = method, at = Time.time + time, repeat = repeat });
-        internal static void CancelInvoke(MonoBehaviour owner, string method) =>
-            invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
-        internal static bool IsInvoking(MonoBehaviour owner, string method) =>
-            invokes.Any(i => i.owner == owner && i.method == method);
-
-        static void RunInvoke(Invocation inv)
-        {
-            if (inv.owner.destroyed) { invokes.Remove(inv); return; }
-            if (Time.time + 1e-5f < inv.at) return;
-            if (inv.repeat > 0) inv.at += inv.repeat; else invokes.Remove(inv);
-            Send(inv.owner, inv.method);
         }
 
         // ---- destroy and instantiate ----
@@ -253,7 +226,6 @@ namespace UnityEngine
             if (c.awoke) Send(c, "OnDestroy");
             c.destroyed = true;
             coroutines.RemoveAll(co => co.owner == c);
-            invokes.RemoveAll(i => i.owner == c);
         }
 
         internal static Object Instantiate(Object original, Transform parent, Vector3? position, Quaternion? rotation)
@@ -315,13 +287,10 @@ namespace UnityEngine
 
     public class YieldInstruction { }
     public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
-        internal IEnumerator root;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal bool done;
         internal object wait;

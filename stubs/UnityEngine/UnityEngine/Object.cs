@@ -39,8 +39,6 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Host.Instantiate(original, parent, null, null);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Host.Instantiate(original, null, position, rotation);
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Host.Instantiate(original, null, position, rotation);
-        public static T FindObjectOfType<T>() where T : Object => (T)Host.Objects(typeof(T)).FirstOrDefault();
-        public static T[] FindObjectsOfType<T>() where T : Object => Host.Objects(typeof(T)).Cast<T>().ToArray();
 
         /// <summary>Unity's memberwise copy; each kind of object adds what its copy needs.</summary>
         internal virtual Object CloneObject() { var c = (Object)MemberwiseClone(); c.destroyed = false; return c; }
@@ -107,29 +105,17 @@ namespace UnityEngine
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
         public Component[] GetComponents(Type type) => components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray();
         public T[] GetComponents<T>() => GetComponents(typeof(T)).Cast<T>().ToArray();
-        public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
-        public T[] GetComponentsInChildren<T>()
+        public T GetComponentInChildren<T>()
         {
-            var list = new List<T>(GetComponents<T>());
-            foreach (Transform child in transform) list.AddRange(child.gameObject.GetComponentsInChildren<T>());
-            return list.ToArray();
-        }
-        public T GetComponentInParent<T>()
-        {
-            for (var t = transform; t != null; t = t.parent)
-            {
-                var c = t.gameObject.GetComponent<T>();
-                if (c != null) return c;
-            }
+            var c = GetComponent<T>();
+            if (c != null) return c;
+            foreach (Transform child in transform) if ((c = child.gameObject.GetComponentInChildren<T>()) != null) return c;
             return default(T);
         }
 
         public static GameObject[] FindGameObjectsWithTag(string tag) =>
             Host.GameObjects().Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
-        public static GameObject FindWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
         public static GameObject Find(string name) => Host.GameObjects().FirstOrDefault(g => g.activeInHierarchy && g.name == name);
-
-        public void SendMessage(string methodName) { foreach (var c in components.ToArray()) Host.Send(c, methodName); }
 
         internal override Object CloneObject() => Host.CloneGameObject(this);
     }
@@ -146,9 +132,6 @@ namespace UnityEngine
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public T[] GetComponents<T>() => gameObject.GetComponents<T>();
         public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
-        public T[] GetComponentsInChildren<T>() => gameObject.GetComponentsInChildren<T>();
-        public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
-        public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
         internal override Object CloneObject() => Host.CloneGameObject(gameObject).components[gameObject.components.IndexOf(this)];
     }
 
@@ -171,20 +154,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
-        public Coroutine StartCoroutine(string methodName)
-        {
-            var m = Host.FindMethod(GetType(), methodName);
-            return m == null ? null : StartCoroutine((IEnumerator)m.Invoke(this, null));
-        }
-        public void StopCoroutine(Coroutine routine) => Host.StopCoroutine(this, routine, null);
-        public void StopCoroutine(IEnumerator routine) => Host.StopCoroutine(this, null, routine);
-        public void StopCoroutine(string methodName) => Host.StopCoroutine(this, null, null, methodName);
-        public void StopAllCoroutines() => Host.StopCoroutine(this, null, null, "*");
-        public void Invoke(string methodName, float time) => Host.Invoke(this, methodName, time, -1);
-        public void InvokeRepeating(string methodName, float time, float repeatRate) => Host.Invoke(this, methodName, time, repeatRate);
-        public void CancelInvoke() => Host.CancelInvoke(this, null);
-        public void CancelInvoke(string methodName) => Host.CancelInvoke(this, methodName);
-        public bool IsInvoking(string methodName) => Host.IsInvoking(this, methodName);
         public static void print(object message) => Debug.Log(message);
     }
 
@@ -196,14 +165,4 @@ namespace UnityEngine
         public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
         public RequireComponent(Type a, Type b, Type c) { m_Type0 = a; m_Type1 = b; m_Type2 = c; }
     }
-
-    [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class SpaceAttribute : Attribute { public SpaceAttribute() { } public SpaceAttribute(float h) { } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class DisallowMultipleComponent : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
 }

@@ -49,8 +49,6 @@ namespace UnityEngine
         internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
         public static Touch[] touches => current.ToArray();
-        public static int touchCount => current.Length;
-        public static Touch GetTouch(int index) => current[index];
         public static Vector3 mousePosition => current.Length > 0 ? (Vector3)current[0].position : mouse;
         public static bool GetMouseButton(int button) => buttons.Contains(button);
         public static bool GetKey(KeyCode key) => keys.Contains(key);
@@ -78,8 +76,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Host.Effect("Log " + message); }
-        public static void LogWarning(object message) { Host.Effect("LogWarning " + message); }
-        public static void LogError(object message) { Host.Effect("LogError " + message); }
     }
 
     public static class Application
