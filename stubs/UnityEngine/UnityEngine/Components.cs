@@ -200,8 +200,6 @@ namespace UnityEngine
     {
         public Collision(GameObject other) { gameObject = other; }
         public GameObject gameObject { get; }
-        public Transform transform => gameObject.transform;
-        public Collider collider => gameObject.GetComponent<Collider>();
     }
 
     public class Camera : Behaviour
