@@ -267,8 +267,8 @@ public class cameraElect : MonoBehaviour
             backButtons.SetActive(true);
             energyBoxSagBT.SetActive(false);
 
-            // Unlike the left side, the right slider depends only on sagKapakAcik.
-            if (sagKapakAcik==0)
+            // As on the left, either this flag or gDort.SagKapiCont keeps the right slider hidden.
+            if ((sagKapakAcik==0)&&(gDort.SagKapiCont==0))
         {
                 sliderSag.SetActive(true);
             }

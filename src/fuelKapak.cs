@@ -44,9 +44,8 @@ public class fuelKapak : MonoBehaviour
     }
     void Update()
     {
-        // z is compared with the y angle stored last frame, so the counter runs on the z/y
-        // difference and not on a z change.
-        zRotCounter += solkpks.transform.localEulerAngles.z - Angle;
+        // The counter runs on the y turn since last frame.
+        zRotCounter += solkpks.transform.localEulerAngles.y - Angle;
         Angle = solkpks.transform.localEulerAngles.y;
         YEksenS = solkpks.transform.localPosition.y;
         // Above a 2 degree build-up the cap rises; Yukselis adds the touch-start height plus 0.01

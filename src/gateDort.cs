@@ -160,8 +160,9 @@ public class gateDort : MonoBehaviour
 		if (!audiSrc.isPlaying) {
 			audiSrc.PlayOneShot (FrictionS, 1f);
 		}
-		// Above 0.9, with the generator on, the right door opens.
-		if (EnergySlideSag > 0.9f && lightOpenClose.jeneratorYan == 1) 
+		// Above 0.9, with the generator on, the right door opens. SagKapiCont makes this happen
+		// only once.
+		if (EnergySlideSag > 0.9f && lightOpenClose.jeneratorYan == 1 && SagKapiCont == 0) 
 		{
 			anmSagkapi.Play ("energySagKapi");
 			objActv.pervaneSc();

@@ -45,8 +45,8 @@ public class waterKapak : MonoBehaviour
     }
     void Update()
     {
-        // As with the fuel cap, the counter runs on z against last frame's y angle.
-        zRotCounter += solkpks.transform.localEulerAngles.z - Angle;
+        // As with the fuel cap, the counter runs on the y turn since last frame.
+        zRotCounter += solkpks.transform.localEulerAngles.y - Angle;
         Angle = solkpks.transform.localEulerAngles.y;
         YEksenS = solkpks.transform.localPosition.y;
         if (Mathf.Abs(zRotCounter) > zRotLimit)

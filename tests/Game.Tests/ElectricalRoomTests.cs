@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -11,7 +12,7 @@ namespace Game.Tests
     {
         // Resting poses as the scene sets them: battery cover shut at 359 (open pose 200), screwdriver out at 31.74,
         // generator key in the lock (90; on 180, start 250), gear lever in gear 2 (gears 3/2/1 at 150/180/210),
-        // oscilloscope knobs' quarters at 0/90/180/270, caps held by the hand (kinematic), code sliders 0..3.
+        // oscilloscope knobs' quarters at 0/90/180/270, caps held by the hand (kinematic) before the camera, code sliders 0..3.
         static readonly string[] Room = new[] {
             "akukapagiJenerator.solkpks.transform.localEulerAngles=0,0,359", "akukapagiJenerator.solkpkstr.localEulerAngles=0,0,359",
             "akukapagiJenerator.bir.localEulerAngles=0,0,200", "tornavidaTurnSc.tornavidaObj.transform.localPosition=0,0,31.74",
@@ -20,6 +21,7 @@ namespace Game.Tests
             "vitesJenerator.solkpks.transform.localEulerAngles=0,0,180", "vitesJenerator.bir.localEulerAngles=0,0,150",
             "vitesJenerator.iki.localEulerAngles=0,0,180", "vitesJenerator.uc.localEulerAngles=0,0,210",
             "fuelKapak.solkRigid.isKinematic=true", "waterKapak.solkRigid.isKinematic=true",
+            "fuelKapak.solkpks.transform.localPosition=0,0,4", "waterKapak.solkpks.transform.localPosition=0,0,4",
             "gateOpened.enabled=false", "gateOpened.elekTobaseColl.enabled=false" }
             .Concat(new[] { "osilosBirTurn", "osilosikiTurn", "osilosUcTurn" }.SelectMany(k => new[] {
                 k + ".iki.localEulerAngles=0,0,90", k + ".uc.localEulerAngles=0,0,180", k + ".dort.localEulerAngles=0,0,270" }))
@@ -153,13 +155,15 @@ namespace Game.Tests
             Assert.True(cam.AkuKapakAcik == 1 && Get<objActiveCont>().akuTakbt.activeSelf);
             Assert.True(Get<akukapagiJenerator>().Sangles < 220f);
 
-            Then(Turn("fuelKapak", Up), "frames=50", Turn("waterKapak", Down), "frames=50");
-            Assert.True(cam.FuelKapakAcik == 1 && cam.waterKapakAcik == 1);
-            Assert.Equal(2, Count("Rigidbody solkRigid isKinematic false"));
-            Assert.Equal(0.45f, Get<fuelKapak>().solkpks.transform.localPosition.y, 3);
-
+            Then(Turn("fuelKapak", "1060,545"), "frames=60");                                 // a small turn, then held still
+            Assert.True(cam.FuelKapakAcik == 0 && Get<fuelKapak>().solkpks.transform.localPosition.y < 0.42f);
             var circle = Enumerable.Range(1, 99).SelectMany(i => new[] { FormattableString.Invariant(
                 $"touch=Moved:0,0@{960 + 100 * Math.Cos(-i * Math.PI / 18):0.#},{540 + 100 * Math.Sin(-i * Math.PI / 18):0.#}"), "frames=1" });
+            foreach (var cap in new[] { "fuelKapak", "waterKapak" })
+                Then(cap + ".OnMouseDown", "touch=Began:0,0@1060,540", "frames=1", circle.ToArray(), cap + ".OnMouseUp", "frames=3");
+            Assert.True(cam.FuelKapakAcik == 1 && cam.waterKapakAcik == 1);
+            Assert.Equal(2, Count("Rigidbody solkRigid isKinematic false"));
+
             Then("tornavidaTurnSc.OnMouseDown", "touch=Began:0,0@1060,540", "frames=1", circle.ToArray(), "seconds=2.6");
             Assert.True(Get<tornavidaTurnSc>().positionz < 31.65f);
             Assert.True(Saw("Play anim anmKapak \"DisliKapakAnm\"") && Saw("SetActive tornavidaObj false"));
@@ -234,6 +238,15 @@ namespace Game.Tests
             Then("LightningOpenClose.jeneratorYan=1", "gateDort.boxSlideSag.value=0.95", "gateDort.SlideEnergySag");
             Assert.True(g.SagKapiCont == 1 && Saw("Play anim anmSagkapi \"energySagKapi\"") && Get<objActiveCont>().pervaneAlbt.activeSelf);
             Assert.Equal(-0.2635 + 0.95 / 1.874, g.energySagHand.transform.localPosition.x, 4);
+        }
+
+        [Fact]
+        public void RightEnergyDoorOpensOnceAndItsSliderIsHiddenAfterwards()
+        {
+            PlayRoom("gateDort", "LightningOpenClose.jeneratorYan=1", "cameraElect.EnergyBoxSagSc", "gateDort.boxSlideSag.value=0.93", "gateDort.SlideEnergySag",
+                "gateDort.boxSlideSag.value=1", "gateDort.SlideEnergySag", "cameraElect.BackButton", "cameraElect.EnergyBoxSagSc");
+            Assert.Equal(1, Count("Play anim anmSagkapi \"energySagKapi\""));
+            Assert.False(Get<cameraElect>().sliderSag.activeSelf);
         }
 
         [Fact]
@@ -337,7 +350,8 @@ namespace Game.Tests
         [Fact]
         public void GateCodeOpensTheGateOnceAndArmsTheExit()
         {
-            PlayRoom("gateOpened", "ChangeSceneElecToBase+BoxCollider", "maketButton.sifreAcildi=1", "cameraElect.EnergyGateBakSc",
+            PlayRoom("gateOpened", "ChangeSceneElecToBase+BoxCollider", "GameControlS.ProfContinueOne=1", "GameControlS.profOneLvlCont=3", "GameControlS.SaveOne",
+                "maketButton.sifreAcildi=1", "cameraElect.EnergyGateBakSc",
                 Slider("slideSolkpksiki", "SliderValuiki", 2), Slider("slideSolkpksUc", "SliderValuuc", 1), Slider("slideSolkpksDort", "SliderValudort", 1));
             var gate = Get<gateOpened>();
             Assert.Equal(0, gate.scoff);                                                          // 0 2 1 1: wrong code
@@ -351,6 +365,7 @@ namespace Game.Tests
 
             Then("ChangeSceneElecToBase.OnTriggerEnter(@ChangeSceneElecToBase)", "seconds=3");
             Assert.True(Saw("LoadScene 2"));
+            Assert.Contains("\"profOneLvlConts\":4", File.ReadAllText(Path.Combine(SaveDir, "playerinfoOne.dat")));
         }
 
         [Fact]
