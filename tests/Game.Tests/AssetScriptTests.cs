@@ -40,6 +40,7 @@ namespace Game.Tests
             Play("MaterialFactory");
             Stage.Step("MaterialFactory.Get(Hidden/Post FX/Bloom)");
             Assert.IsType<ArgumentException>(Host.Exceptions.Single());
+            Host.Exceptions.Clear();                                 // seen
             Assert.True(Saw("Exception ArgumentException: Shader not found (Hidden/Post FX/Bloom) at MaterialFactory.Get"));
             Stage.Step("MaterialFactory.Dispose");
             Assert.DoesNotContain(Host.Effects, e => e.StartsWith("Destroy"));

@@ -25,6 +25,7 @@ namespace Game.Tests
         /// <summary>The player's session: the scene around `script`, then the steps.</summary>
         protected Stage Play(string script, params string[] steps)
         {
+            if (Stage != null) Assert.Empty(Host.Exceptions);        // the last session's later steps threw nothing
             Stage = Stage.Play(script, steps);
             Assert.Empty(Host.Exceptions);
             return Stage;
@@ -37,6 +38,9 @@ namespace Game.Tests
         public void Dispose()
         {
             if (Directory.Exists(SaveDir)) Directory.Delete(SaveDir, true);
+            var thrown = Host.Exceptions.ToList();                  // nor did the steps after Play
+            Host.Exceptions.Clear();
+            Assert.Empty(thrown);
         }
     }
 }

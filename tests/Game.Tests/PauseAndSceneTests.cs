@@ -138,8 +138,8 @@ namespace Game.Tests
             Assert.True(Get<CameraSwitch>().objects[0].activeSelf && !Get<CameraSwitch>().objects[2].activeSelf);
             Play("MenuSceneLoader", "MenuSceneLoader.Awake");
             Assert.Equal(1, Count("Instantiate menuUI(Clone)"));
-            Play("SceneAndURLLoader", "SceneAndURLLoader+PauseMenu", "SceneAndURLLoader.SceneLoad(Menu)", "SceneAndURLLoader.LoadURL(https://example.org)");
-            Assert.Equal(new[] { "PauseMenu.MenuOff", "LoadScene Menu", "OpenURL https://example.org" }, Host.Effects);
+            Play("SceneAndURLLoader", "SceneAndURLLoader+PauseMenu", "SceneAndURLLoader.SceneLoad(Menu)", "SceneAndURLLoader.LoadURL(https://example.org/help?page=2)");
+            Assert.Equal(new[] { "PauseMenu.MenuOff", "LoadScene Menu", "OpenURL https://example.org/help?page=2" }, Host.Effects);
         }
 
         // ---- job 13: HUD and ambience ----

@@ -132,7 +132,7 @@ namespace Game.Tests
         public void MicrophoneOnLetsTheStringsRunTheGuitarAndBallReveals()
         {
             // A string with the microphone off only plays; an upward turn leaves the switch off.
-            Play("gitartelbir", "gitarKulakTurn.solkpks.transform.position=0,0,10", "frames=1", "gitartelbir.ButonDownbir",
+            Play("gitartelbir", "gitarKulakTurn+BoxCollider", "gitarKulakTurn.boxcol=@gitarKulakTurn", "gitarKulakTurn.solkpks.transform.position=0,0,10", "frames=1", "gitartelbir.ButonDownbir",
                 "piyanoMicTurn.OnMouseDown", "touch=Moved:0,20", "frames=1");
             Assert.True(Saw("PlayOneShot audisrc audiclipbir 1") && !Saw("Play anim anmGuitar \"anmGitarnoball\""));
             Assert.Equal(0, Get<objectalindibutoncont>().MicrofonAcik);
@@ -145,6 +145,10 @@ namespace Game.Tests
             Assert.True(Saw("PlayOneShot audisrc audiclipaltiBozuk 1") && Get<camrotpiano>().akortYapildi == 0);
             Then("gitarKulakTurn.OnMouseDown", "touch=Began:0,0@1030.7,469.3", "frames=1", "touch=Moved:0,0@1052.7,502.5", "frames=2", "gitarKulakTurn.OnMouseUp");
             Assert.Equal(1, Get<camrotpiano>().akortYapildi);
+            var peg = Get<gitarKulakTurn>().solkpks.transform;
+            float tuned = peg.localEulerAngles.z;
+            Then(Turn("gitarKulakTurn", "1030.7,469.3"));                      // its collider is off: the tuned peg turns no more
+            Assert.Equal(tuned, peg.localEulerAngles.z);
             Then("gitartelbir.ButonDownalti", "seconds=12.5");
             Assert.True(Saw("PlayOneShot audisrc audiclipalti 1") && Saw("Play anim anmBall \"ballRollAnmiki\""));
             Assert.Equal(1, Get<objalscs>().ballcikti);
