@@ -17,28 +17,26 @@ public class komidinopenclose : MonoBehaviour
 
     public void komidinbiracil()
     {
-        //cekmecenin animasyonunu ac
-        anmCekmeceBir.Play("komidinBirCekm");
-        anmCekmeceBir["komidinBirCekm"].speed = 2f;
-        //ses efektlerini ekle
-        cekmeceSrc.PlayOneShot(cekmeceac, 0.7f);
+        Ac(anmCekmeceBir, "komidinBirCekm");
     }
     public void komidinikiacil()
     {
-        anmCekmeceiki.Play("komidinikiCekm");
-        anmCekmeceiki["komidinikiCekm"].speed = 2f;
-        cekmeceSrc.PlayOneShot(cekmeceac, 0.7f);
+        Ac(anmCekmeceiki, "komidinikiCekm");
     }
     public void komidinucacil()
     {
-        anmCekmeceUc.Play("komidinUcCekm");
-        anmCekmeceUc["komidinUcCekm"].speed = 2f;
-        cekmeceSrc.PlayOneShot(cekmeceac, 0.7f);
+        Ac(anmCekmeceUc, "komidinUcCekm");
     }
     public void komidindolaps()
     {
-        anmDolap.Play("komidinDolap");
-        anmDolap["komidinDolap"].speed = 2f;
+        Ac(anmDolap, "komidinDolap");
+    }
+    void Ac(Animation anm, string clip)
+    {
+        //cekmecenin animasyonunu ac
+        anm.Play(clip);
+        anm[clip].speed = 2f;
+        //ses efektlerini ekle
         cekmeceSrc.PlayOneShot(cekmeceac, 0.7f);
     }
 }

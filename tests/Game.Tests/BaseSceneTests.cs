@@ -24,15 +24,6 @@ namespace Game.Tests
             return new[] { dial + ".OnMouseDown", "touch=Began:0,0@1060,540", "frames=1", "touch=Moved:0,0@" + at, "frames=1", dial + ".OnMouseUp", "frames=1" };
         }
 
-        static string[] Steps(params object[] parts) =>
-            parts.SelectMany(p => p as IEnumerable<string> ?? new[] { (string)p }).ToArray();
-
-        void Do(params object[] parts)
-        {
-            foreach (var s in Steps(parts)) Stage.Step(s);
-            Assert.Empty(Host.Exceptions);
-        }
-
         void Save(string profile, int level) =>
             Play("GameControlS", $"GameControlS.prof{profile}LvlCont={level}", $"GameControlS.ProfContinue{profile}=1", $"GameControlS.Save{profile}");
 
@@ -66,7 +57,7 @@ namespace Game.Tests
             var tut = Get<TutorialStartSp>();
             tut.TutorialSp = awake.spriteTutorial;
             tut.TutoButonClose = awake.tutorialCloseBt;
-            Do("TutorialStartSp.TutoSpClose");
+            Then("TutorialStartSp.TutoSpClose");
             Assert.False(awake.spriteTutorial.activeSelf || awake.tutorialCloseBt.activeSelf);
 
             Save("Two", 4);
@@ -86,17 +77,17 @@ namespace Game.Tests
             var cam = Get<CameraFollowBase>();
             Assert.True(cam.machbirbirSc.enabled && cam.cam2.enabled && !cam.cam1.enabled);
             Assert.True(Vector3.Distance(cam.transform.position, new Vector3(0, 2, -4)) < 0.01f);
-            Do("CameraFollowBase.BackButonBase");
+            Then("CameraFollowBase.BackButonBase");
             Assert.Same(cam.kapakBirTr, cam.currentMount);
             Assert.False(cam.machbirbirSc.enabled);
-            Do("CameraFollowBase.BackButonBase");
+            Then("CameraFollowBase.BackButonBase");
             Assert.Same(cam.normalMount, cam.currentMount);
             Assert.True(cam.cam1.enabled && !cam.backButtons.activeSelf);
 
-            Do("butonControllBase.machBirAcildi=1", "CameraFollowBase.KapakBirBirSc", "CameraFollowBase.SutunMarsSc");
+            Then("butonControllBase.machBirAcildi=1", "CameraFollowBase.KapakBirBirSc", "CameraFollowBase.SutunMarsSc");
             Assert.False(cam.machbirbirSc.enabled);
             Assert.False(cam.sutunMarsYakinBt.activeSelf);
-            Do("butonControllBase.bicakMarsTakildi=1", "CameraFollowBase.SutunMarsSc", "butonControllBase.etextAcik=1", "CameraFollowBase.EtextSc");
+            Then("butonControllBase.bicakMarsTakildi=1", "CameraFollowBase.SutunMarsSc", "butonControllBase.etextAcik=1", "CameraFollowBase.EtextSc");
             Assert.True(cam.sutunMarsYakinBt.activeSelf);
             Assert.False(cam.etextC.enabled || cam.ebirSc.enabled);
             Assert.Same(cam.OrtaETr, cam.currentMount);
@@ -113,10 +104,10 @@ namespace Game.Tests
             Assert.Equal(0, e.BlockTime);
             Assert.False(Saw("PlayOneShot audisrc audiClp 0.6"));
             Assert.True(Saw("Play audio audi audiikis"));
-            Do(Turn("etextDort", 45, 0), "frames=20");
+            Then(Turn("etextDort", 45, 0), "frames=20");
             Assert.Equal(1, Get<butonControllBase>().etextAcik);
             Assert.True(Saw("PlayOneShot audisrc audiClp 0.6") && Saw("Material RendAlti = matRed") && Saw("Material rendBir = matRed"));
-            Do("seconds=22");
+            Then("seconds=22");
             Assert.Equal(1, Get<AnimationPackBAse>().ortamasaAnm);
             Assert.True(Saw("Play anim anmKayik \"kayikAnms\"") && Saw("SetActive OrtaBicakBakBt true"));
         }
@@ -143,7 +134,7 @@ namespace Game.Tests
             Assert.Equal(0, Get<butonControllBase>().machBirAcildi);
             Assert.True(Saw("PlayOneShot audiSrc butonUpp 1"));
             Assert.False(Saw("SetActive laserMars true"));
-            Do(Turn("machbiruc", 140, 115), "machbirAnah.butonPressMachBir", "machbirAnah.butonUppMachBir");
+            Then(Turn("machbiruc", 140, 115), "machbirAnah.butonPressMachBir", "machbirAnah.butonUppMachBir");
             Assert.Equal(1, Get<butonControllBase>().machBirAcildi);
             Assert.True(Saw("Material rendMachBirUc = matBlue") && Saw("SetActive laserMars true") && Saw("Play anim anmKapi \"kapiAnmBase\""));
             Assert.True(Get<machbirAnah>().CollElectrical.enabled && Get<ChangeSceneBaseScene>().enabled);
@@ -162,7 +153,7 @@ namespace Game.Tests
             Assert.True(Saw("SetActive LaserAcilis true") && Saw("Material rendUc = matBlueSf") && Saw("Play anim anmKapi \"kapiAnmBase\""));
             Assert.True(Get<AnimationPackBAse>().ChangeSceneColl.enabled && Get<ChangeSceneBaseScene>().enabled);
             Assert.Equal(1, Get<butonControllBase>().machDortAcildi);
-            Do("machbirAnah.butonPressMachdort", "machbirAnah.butonUppMachdort", "seconds=7");
+            Then("machbirAnah.butonPressMachdort", "machbirAnah.butonUppMachdort", "seconds=7");
             Assert.Equal(1, Count("SetActive LaserAcilis true"));
         }
 
@@ -173,7 +164,7 @@ namespace Game.Tests
             Play("objOpenCloseBase", Steps(Quiet(), "AnimationPackBAse.ChangeSceneColl.enabled=false", "objOpenCloseBase.NeptuneTakSc", "objOpenCloseBase.NeptuneAlSc", "objOpenCloseBase.NeptuneTakSc"));
             Assert.False(Saw("SetActive NeptuneTak true"));
             Assert.True(Saw("Image invenbuttonbir sprite neptuneUnselect"));
-            Do("inventoryBaseScene.invenonesp", "objOpenCloseBase.NeptuneTakSc", "seconds=10.5");
+            Then("inventoryBaseScene.invenonesp", "objOpenCloseBase.NeptuneTakSc", "seconds=10.5");
             Assert.True(Saw("SetActive NeptuneTak true") && Saw("SetActive earthReal true") && Saw("Image invenbuttonbir sprite emptysprt"));
             Assert.Equal(5, Get<inventoryBaseScene>().neptuneConts);
             Assert.True(Saw("SetActive laserNeptune true") && Saw("Play anim anmKapi \"kapiAnmBase\""));
@@ -186,7 +177,7 @@ namespace Game.Tests
         {
             Play("objOpenCloseBase", Steps(Quiet(), "objOpenCloseBase.bicakAlVenusSc"));
             Assert.Equal(0, Get<butonControllBase>().bicakVenusAlindi);
-            Do("AnimationPackBAse.ortamasaAnm=1", "objOpenCloseBase.bicakAlVenusSc", "inventoryBaseScene.invenonesp", "objOpenCloseBase.bicakTakVenusSc", "seconds=9",
+            Then("AnimationPackBAse.ortamasaAnm=1", "objOpenCloseBase.bicakAlVenusSc", "inventoryBaseScene.invenonesp", "objOpenCloseBase.bicakTakVenusSc", "seconds=9",
                 "objOpenCloseBase.venusAlSc", "inventoryBaseScene.invenonesp", "objOpenCloseBase.VenusTakSc", "seconds=4.5");
             Assert.True(Saw("Material rendVenus = matDiamond") && Saw("Play anim anmKureUcus \"anmEarthFlyy\"") && Saw("Material rendKure = matSifreBir"));
             Assert.Equal(1, Get<AnimationPackBAse>().earthilkC);
@@ -204,7 +195,7 @@ namespace Game.Tests
             Play("LidPartOne", "LidPartOne+AudioSource", "LidPartOne.rot2.localEulerAngles=0,210,0", "touch=Moved:-20,0", "frames=2");
             var lid = Get<LidPartOne>();
             Assert.Equal(0f, lid.Angle);
-            Do("LidPartOne.OnMouseDown", "touch=Moved:-20,0", "frames=1", "touch=Moved:-60,0", "frames=1", "LidPartOne.OnMouseUp", "frames=2");
+            Then("LidPartOne.OnMouseDown", "touch=Moved:-20,0", "frames=1", "touch=Moved:-60,0", "frames=1", "LidPartOne.OnMouseUp", "frames=2");
             Assert.Same(lid.rot2, lid.currenttr);
             Assert.Equal(210f, lid.Angle, 1);
             Assert.True(Saw("Play audio LidPartOne audi") && Saw("Text wntext \"240\""));
@@ -233,7 +224,7 @@ namespace Game.Tests
             Play("KeyGermeKol", Steps(KeyScene, Turn("KeyDisTurn", 0, 35), Turn("KeyOrtaTurn", 0, 325), Turn("KeyicTurn", 0, 355), "seconds=2"));
             Assert.Equal(new[] { 1, 11, 12 }, new[] { Get<KeyDisTurn>().KeyDisCont, Get<KeyOrtaTurn>().KeyOrtaCont, Get<KeyicTurn>().KeyicCont });
             Assert.Equal(30f, Get<KeyDisTurn>().Angle, 1);
-            Do(CockAndStart);
+            Then(CockAndStart);
             Assert.Equal(new[] { 2, 2, 2 }, new[] { Get<KeyDisTurn>().KeyDisCont, Get<KeyOrtaTurn>().KeyOrtaCont, Get<KeyicTurn>().KeyicCont });
             Assert.True(Saw("PlayOneShot audSrc turnSound 1") && Saw("Play anim anmCamera \"keyBakAnm\""));
         }
@@ -244,7 +235,7 @@ namespace Game.Tests
             Play("KeyGermeKol", Steps(KeyScene, "KeyGermeKol.sliderGerme.value=0.5", "KeyGermeKol.SliderValSc", "KeyGermeKol.pointupS", "KeyGermeKol.ButonStartKey", "KeyGermeKol.ButonUps", "seconds=2.2"));
             Assert.Equal(0f, Get<KeyGermeKol>().sliderGerme.value);
             Assert.False(Saw("PlayOneShot audSrc turnSound 1"));
-            Do(Turn("KeyDisTurn", 0, 65), Turn("KeyOrtaTurn", 0, 325), "seconds=2", CockAndStart);
+            Then(Turn("KeyDisTurn", 0, 65), Turn("KeyOrtaTurn", 0, 325), "seconds=2", CockAndStart);
             Assert.True(Saw("PlayOneShot audSrc turnSound 1"));
             Assert.Equal(3, Get<KeyDisTurn>().KeyDisCont);
             Assert.False(Saw("Play anim anmCamera \"keyBakAnm\""));
@@ -258,7 +249,7 @@ namespace Game.Tests
             Assert.True(Vector3.Distance(new Vector3(2, 2, 0), Get<earths>().transform.eulerAngles) < 0.01f);
             Play("AngleContRollSc", "AngleContRollSc.EnergyPim.transform.localEulerAngles=0,0,42", "frames=1");
             Assert.Equal(42f, Get<AngleContRollSc>().energyPims, 3);
-            Do("AngleContRollSc.EnergyPim.transform.localEulerAngles=0,0,300", "frames=1");
+            Then("AngleContRollSc.EnergyPim.transform.localEulerAngles=0,0,300", "frames=1");
             Assert.Equal(300f, Get<AngleContRollSc>().energyPims, 3);
         }
     }

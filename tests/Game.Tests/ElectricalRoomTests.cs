@@ -31,13 +31,7 @@ namespace Game.Tests
         // Screen points around a dial (all sit at the screen centre): a quarter turn up, down, or a half turn.
         const string Up = "960,640", Down = "960,440", Half = "860,540";
 
-        static string[] Steps(object[] parts) => parts.SelectMany(p => p as string[] ?? new[] { (string)p }).ToArray();
         void PlayRoom(string script, params object[] parts) => Play(script, Room.Concat(Steps(parts)).ToArray());
-        void Then(params object[] parts)
-        {
-            foreach (var s in Steps(parts)) Stage.Step(s);
-            Assert.Empty(Host.Exceptions);
-        }
 
         /// <summary>Press a dial (cap, tap, knob, screwdriver), put the finger right of it, move it to `to`, let go.</summary>
         static string[] Turn(string dial, string to) =>

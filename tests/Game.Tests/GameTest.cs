@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using PlayerHost;
@@ -29,6 +30,17 @@ namespace Game.Tests
             Stage = Stage.Play(script, steps);
             Assert.Empty(Host.Exceptions);
             return Stage;
+        }
+
+        /// <summary>Steps given as strings or arrays of them, in order.</summary>
+        protected static string[] Steps(params object[] parts) =>
+            parts.SelectMany(p => p as IEnumerable<string> ?? new[] { (string)p }).ToArray();
+
+        /// <summary>More steps in the same session.</summary>
+        protected void Then(params object[] parts)
+        {
+            foreach (var s in Steps(parts)) Stage.Step(s);
+            Assert.Empty(Host.Exceptions);
         }
 
         protected T Get<T>() where T : Component => Stage.Get<T>();

@@ -7,13 +7,6 @@ namespace Game.Tests
     /// <summary>The machine room: close-ups, covers, locks, box, lids, items, power-on, keypad, gestures.</summary>
     public class MachineRoomTests : GameTest
     {
-        /// <summary>More steps in the same session.</summary>
-        void Then(params string[] steps)
-        {
-            foreach (var s in steps) Stage.Step(s);
-            Assert.Empty(Host.Exceptions);
-        }
-
         static string[] Repeat(string step, int n) => Enumerable.Repeat(step, n).ToArray();
 
         [Fact]

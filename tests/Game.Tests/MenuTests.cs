@@ -139,13 +139,13 @@ namespace Game.Tests
             Assert.True(File.Exists(Dat("One")));
             Assert.False(Saw("LoadSceneAsync 1"));
             Assert.Equal(2, Count("SetActive resetOne true"));
-            Stage.Step("camerarot.resetonesc"); Stage.Step("seconds=1.1"); Stage.Step("camerarot.yesbutnones"); Stage.Step("frames=5");
+            Then("camerarot.resetonesc", "seconds=1.1", "camerarot.yesbutnones", "frames=5");
             Assert.False(File.Exists(Dat("One")));
             Assert.True(Saw("LoadScene 1"));
 
             Menu("camerarot", null, "frames=1", "camerarot.profTwo", "camerarot.quitTwosc", "seconds=0.6", "camerarot.nobutontwos", "camerarot.yesbutontwos");
             Assert.False(Saw("Quit"));
-            Stage.Step("GameControlS.SoundVolTwos=7"); Stage.Step("camerarot.quitTwosc"); Stage.Step("seconds=0.6"); Stage.Step("camerarot.yesbutontwos");
+            Then("GameControlS.SoundVolTwos=7", "camerarot.quitTwosc", "seconds=0.6", "camerarot.yesbutontwos");
             Assert.True(Saw("Quit") && Saw("Log quitgame"));
             Assert.Contains("\"SoundVoltwo\":7.0", File.ReadAllText(Dat("Two")));
         }
@@ -168,9 +168,9 @@ namespace Game.Tests
             Menu("keytouchtwoprof", "keytouchtwoprof", Box("two").Concat(new[] { "frames=1", "keytouchtwoprof.OnMouseDown", "seconds=0.3", "keytouchtwoprof.OnMouseUp", "seconds=1" }).ToArray());
             Assert.True(Get<keytouchtwoprof>().boxcolltouch.enabled);
             Assert.False(Get<kutusagkapakproftwo>().enabled);
-            foreach (var s in new[] { "keytouchtwoprof.OnMouseDown", "seconds=0.3", "keytouchtwoprof.OnMouseUp", "seconds=1" }.Concat(Swipe("kutusagkapakproftwo", 40))) Stage.Step(s);
+            Then("keytouchtwoprof.OnMouseDown", "seconds=0.3", "keytouchtwoprof.OnMouseUp", "seconds=1", Swipe("kutusagkapakproftwo", 40));
             Assert.Equal(0, Get<keytouchtwoprof>().sagkapakacik);
-            foreach (var s in Swipe("kutusagkapakproftwo", 60).Concat(new[] { "seconds=1" })) Stage.Step(s);
+            Then(Swipe("kutusagkapakproftwo", 60), "seconds=1");
             Assert.Equal(1, Get<keytouchtwoprof>().sagkapakacik);
             Assert.Equal(1, Count("PlayOneShot audi audiikis 1"));
         }
@@ -184,8 +184,8 @@ namespace Game.Tests
                 .Concat(Swipe("sagkapiprofone", 40)).ToArray());
             Assert.True(Get<maybehouseprofone>().enabled);
             Assert.Equal(0, Get<maybehouseprofone>().sagkapiaciks);
-            foreach (var s in Swipe("sagkapiprofone", 140).Concat(Swipe("solkapiprofone", -140))
-                .Concat(new[] { "maybehouseprofone.butonmaybeyerlestr", "maybehouseprofone.butonmaybeals", "maybehouseprofone.butonmaybeyeinvenss", "maybehouseprofone.butonmaybeyerlestr", "seconds=3.6" })) Stage.Step(s);
+            Then(Swipe("sagkapiprofone", 140), Swipe("solkapiprofone", -140),
+                "maybehouseprofone.butonmaybeyerlestr", "maybehouseprofone.butonmaybeals", "maybehouseprofone.butonmaybeyeinvenss", "maybehouseprofone.butonmaybeyerlestr", "seconds=3.6");
             Assert.Equal("{\"SoundVolone\":10.0,\"ProfOneAciks\":1,\"profOneLvlConts\":0,\"MoveSensOne\":5.0,\"LookSensOne\":2.0,\"ProfContinueOne\":1}", File.ReadAllText(Dat("One")));
             Assert.False(Saw("LoadSceneAsync 2"));
             Stage.Step("seconds=1.2");
@@ -203,10 +203,10 @@ namespace Game.Tests
                 .Concat(new[] { "frames=1", "touchtimeone.OnMouseDown", "seconds=1", "touchtimeone.OnMouseUp", "frames=1" }).ToArray());
             Assert.True(Saw("Material solrend = mattouch"));
             Assert.False(Saw("Material solrend = matopen"));
-            foreach (var s in new[] { "touchtimeone.OnMouseDown", "seconds=1.3", "touchtimeone.OnMouseUp", "frames=1" }.Concat(Swipe("solkapakcols", -45)).Concat(Swipe("sagkapakcols", 45))
-                .Concat(new[] { "touchtimeone.keyonesc", "seconds=3.3", "profoneevsc.keytapones", "profoneevsc.butnclickkey", "profoneevsc.keytapones" })
-                .Concat(Swipe("keyturnones", 70)).Concat(Swipe("turnkapisag", 40)).Concat(Swipe("turnkapisol", -40))
-                .Concat(new[] { "profoneevsc.maybebutontap", "profoneevsc.maybeonetaps", "profoneevsc.maybebutontap", "frames=1" })) Stage.Step(s);
+            Then("touchtimeone.OnMouseDown", "seconds=1.3", "touchtimeone.OnMouseUp", "frames=1", Swipe("solkapakcols", -45), Swipe("sagkapakcols", 45),
+                "touchtimeone.keyonesc", "seconds=3.3", "profoneevsc.keytapones", "profoneevsc.butnclickkey", "profoneevsc.keytapones",
+                Swipe("keyturnones", 70), Swipe("turnkapisag", 40), Swipe("turnkapisol", -40),
+                "profoneevsc.maybebutontap", "profoneevsc.maybeonetaps", "profoneevsc.maybebutontap", "frames=1");
             Assert.True(Saw("Material solrend = matopen") && Saw("SetActive keyonegbtn true") && Saw("Image butinven sprite spritedolukey"));
             Assert.Equal(1, Count("Image butninvenkey sprite emtysprite"));
             var ev = Get<profoneevsc>();

@@ -9,13 +9,9 @@ namespace Game.Tests
         // The press knob rests at the top of its travel, as in the room (at 0 it would press at once).
         const string KnobTop = "PressScOpt.solkpks.transform.localPosition=0,36.104,0";
 
-        static string[] Steps(params object[] parts) => parts.SelectMany(p => p as string[] ?? new[] { (string)p }).ToArray();
-
         // A held knob or arm wiggled by the finger: each move turns it past its step limit.
         static string[] Turn(int moves) =>
             Enumerable.Range(0, moves).SelectMany(i => new[] { i % 2 == 0 ? "touch=Moved:0,40" : "touch=Moved:0,-40", "frames=1" }).ToArray();
-
-        void Do(params string[] steps) { foreach (var s in steps) Stage.Step(s); Assert.Empty(Host.Exceptions); }
 
         [Fact]
         public void CloseUpViewsGlideInAndBackRestoresTheOverview()
@@ -27,7 +23,7 @@ namespace Game.Tests
             Assert.Same(cam.cam2, cam.cameraComp);
             Assert.True(cam.backButtons.activeSelf && cam.KagitBakBt.activeSelf && !cam.KalemBakBt.activeSelf);
 
-            Do("cameraFolowOptical.CekmeceSagSc", "cameraFolowOptical.backButonCam", "cameraFolowOptical.backButonCam");
+            Then("cameraFolowOptical.CekmeceSagSc", "cameraFolowOptical.backButonCam", "cameraFolowOptical.backButonCam");
             Assert.True(Saw("Speed anim anmSagCekmece \"masaSagCekm\" 2") && Saw("PlayOneShot cekmeceSrc cekmeceac 0.7"));
             Assert.True(Saw("Speed anim anmSagCekmece \"masaSagCekm\" -1"));
             Assert.Equal(1, Count("PlayOneShot cekmeceSrc cekmecekapa 0.7"));   // the second back press closes nothing
@@ -37,7 +33,7 @@ namespace Game.Tests
             Assert.True(cam.AvizeUcBakBT.activeSelf && cam.CekmeceSagBt.activeSelf);
 
             // back from a second-level scale view goes up to the upper scale view
-            Do("cameraFolowOptical.TeraziSolUstSc", "cameraFolowOptical.TeraziSolSolSc", "cameraFolowOptical.backButonCam");
+            Then("cameraFolowOptical.TeraziSolUstSc", "cameraFolowOptical.TeraziSolSolSc", "cameraFolowOptical.backButonCam");
             Assert.Same(cam.TeraziSolUstTr, cam.currentMount);
             Assert.Equal(0, cam.teraziLeftSecondCam);
             Assert.Equal(1, Get<ObjOpenCloseOptical>().CameraSolda);
@@ -53,7 +49,7 @@ namespace Game.Tests
             Assert.Equal(0, btn.KibritTakildi);   // taken matches are not selected yet
             Assert.Equal(0, inv.KibritConts);
 
-            Do("invenOpticalSc.invenOneSp", "ObjOpenCloseOptical.kibritTakBt", "frames=1",
+            Then("invenOpticalSc.invenOneSp", "ObjOpenCloseOptical.kibritTakBt", "frames=1",
                 "ObjOpenCloseOptical.KutuAlBt", "invenOpticalSc.invenOneSp", "ObjOpenCloseOptical.kutuTakBt",
                 "ButonContOptical.kutuAcildi=1", "ObjOpenCloseOptical.AnahtarAlBt", "invenOpticalSc.invenThreeSp", "ObjOpenCloseOptical.AnahtarTakBt",
                 "ObjOpenCloseOptical.AgirlikAlOnikiScc", "ObjOpenCloseOptical.AgirlikAlUcScc", "invenOpticalSc.invenTwoSp", "invenOpticalSc.invenFiveSp",
@@ -61,7 +57,7 @@ namespace Game.Tests
                 "invenOpticalSc.invenOneSp", "invenOpticalSc.invenTwoSp", "ObjOpenCloseOptical.DurbunTakBtBir");
             Assert.Equal(0, btn.durbunTakildiBir);   // the middle lens is still closed
 
-            Do("OrtaMercekAyar.OrtaSlider.value=0.02", "OrtaMercekAyar.MouseUps", "ObjOpenCloseOptical.DurbunTakBtBir", "ObjOpenCloseOptical.DurbunTakBtiki", "seconds=1");
+            Then("OrtaMercekAyar.OrtaSlider.value=0.02", "OrtaMercekAyar.MouseUps", "ObjOpenCloseOptical.DurbunTakBtBir", "ObjOpenCloseOptical.DurbunTakBtiki", "seconds=1");
             Assert.Equal(1, btn.KibritTakildi);
             Assert.True(Saw("Play particles anmParticleKb") && Saw("Play anim anmKibrit \"kibirtCopAnm\""));   // the Stirling sequence
             Assert.Equal(1, btn.kutuTakildi);
@@ -108,7 +104,7 @@ namespace Game.Tests
             Assert.Equal(36.103f, press.solkpks.transform.localPosition.y, 4);
             Assert.Equal(0, btn.kutuAcildi);
 
-            Do(Steps("ObjOpenCloseOptical.KutuAlBt", "invenOpticalSc.invenOneSp", "ObjOpenCloseOptical.kutuTakBt",
+            Then(Steps("ObjOpenCloseOptical.KutuAlBt", "invenOpticalSc.invenOneSp", "ObjOpenCloseOptical.kutuTakBt",
                 "PressScOpt.OnMouseDown", began, "frames=1", Turn(46), "PressScOpt.OnMouseUp", "seconds=3"));
             Assert.Equal(1, btn.kutuAcildi);
             Assert.Equal(5, press.PressStartStop);
@@ -126,23 +122,23 @@ namespace Game.Tests
             Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { cam.KeyAcildi, cam.StirlingAcildi, cam.TeraziSolAcildi, cam.TeraziSagAcildi });
             Assert.False(Saw("Play anim anmVisor \"visorAnmCokus\""));
 
-            Do("AnimationPackOpt.SystbirAcikCoro", "seconds=30");
+            Then("AnimationPackOpt.SystbirAcikCoro", "seconds=30");
             Assert.Equal(1, cam.TeraziSagAcildi);
             Assert.True(Saw("Play anim anmVisor \"visorAnmCokus\""));
             Assert.Equal(1, pack.visorAcildi);
 
-            Do("OrtaMercekAyar.OrtaSlider.value=0.5", "OrtaMercekAyar.sliderVals", "OrtaMercekAyar.MouseUps");   // released half way: nothing
+            Then("OrtaMercekAyar.OrtaSlider.value=0.5", "OrtaMercekAyar.sliderVals", "OrtaMercekAyar.MouseUps");   // released half way: nothing
             var lens = Get<OrtaMercekAyar>();
             Assert.Equal(335f, lens.optikBir.transform.localEulerAngles.y, 2);
             Assert.Equal(-0.5f, lens.durbunsol.transform.localPosition.y, 3);
             Assert.Equal(0.5f, lens.OrtaSlider.value);
-            Do("OrtaMercekAyar.OrtaSlider.value=0.97", "OrtaMercekAyar.sliderVals", "OrtaMercekAyar.MouseUps", "seconds=10");
+            Then("OrtaMercekAyar.OrtaSlider.value=0.97", "OrtaMercekAyar.sliderVals", "OrtaMercekAyar.MouseUps", "seconds=10");
             Assert.Equal(1f, lens.OrtaSlider.value);
             Assert.True(Saw("Material rendbir = matQuintense") && Saw("Play anim anmVisoriki \"Take 001\""));
             Assert.Equal(1, pack.visorikiAcildi);
 
             Assert.False(pack.optToBase.enabled);
-            Do("ObjOpenCloseOptical.DurbunalBirBt", "ObjOpenCloseOptical.DurbunAlikiBt", "invenOpticalSc.invenOneSp", "invenOpticalSc.invenTwoSp",
+            Then("ObjOpenCloseOptical.DurbunalBirBt", "ObjOpenCloseOptical.DurbunAlikiBt", "invenOpticalSc.invenOneSp", "invenOpticalSc.invenTwoSp",
                 "OrtaMercekAyar.OrtaSlider.value=0", "OrtaMercekAyar.MouseUps", "ObjOpenCloseOptical.DurbunTakBtBir", "ObjOpenCloseOptical.DurbunTakBtiki", "seconds=6");
             Assert.True(pack.optToBase.enabled && pack.boxCollToBase.enabled);
             Assert.Equal(1, pack.KapiAcildi);
@@ -155,11 +151,11 @@ namespace Game.Tests
             var turn = Get<turnSc>();
             Assert.Equal(0, turn.biracik);
 
-            Do("OpenCloseBir.OnMouseDown", "touch=Moved:0,-30", "frames=2", "OpenCloseBir.OnMouseUp",
+            Then("OpenCloseBir.OnMouseDown", "touch=Moved:0,-30", "frames=2", "OpenCloseBir.OnMouseUp",
                 "OpenCloseİki.OnMouseDown", "touch=Moved:0,-30", "frames=2", "OpenCloseİki.OnMouseUp",
                 "OpenCloseUc.OnMouseDown", "touch=Moved:0,30", "frames=2");
             Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { turn.biracik, turn.ikiacik, turn.ucacik, turn.dortacik });
-            Do("touch=Moved:0,-30", "frames=2", "OpenCloseUc.OnMouseUp", "OpenCloseDort.OnMouseDown", "touch=Moved:0,30", "frames=2");
+            Then("touch=Moved:0,-30", "frames=2", "OpenCloseUc.OnMouseUp", "OpenCloseDort.OnMouseDown", "touch=Moved:0,30", "frames=2");
             Assert.Equal(new[] { 1, 1, 0, 1 }, new[] { turn.biracik, turn.ikiacik, turn.ucacik, turn.dortacik });
             Assert.Equal(0.1f, Get<OpenCloseDort>().solkpks.transform.localPosition.z);
         }
@@ -174,14 +170,14 @@ namespace Game.Tests
             Assert.Equal(0, elect.dolapikiAcik);   // released past the window: it swings back shut
             Assert.True(two.solkpks.transform.localEulerAngles.y > 355f);
 
-            Do("cameraElect.dolapBirBakSc", "dolapKapakBir.OnMouseDown", "touch=Moved:640,0", "frames=1", "dolapKapakBir.OnMouseUp", "frames=40");
+            Then("cameraElect.dolapBirBakSc", "dolapKapakBir.OnMouseDown", "touch=Moved:640,0", "frames=1", "dolapKapakBir.OnMouseUp", "frames=40");
             var one = Get<dolapKapakBir>();
             Assert.Equal(1, elect.dolapbirAcik);
             Assert.Equal(1, one.kapakac);
             Assert.False(one.enabled || one.boxColl.enabled);
             Assert.True(elect.dolapBirUstBT.activeSelf);
 
-            Do("cameraElect.dolaikiBakSc", "dolapKapakiki.OnMouseDown", "touch=Moved:-60,0", "frames=1", "dolapKapakiki.OnMouseUp", "frames=40");
+            Then("cameraElect.dolaikiBakSc", "dolapKapakiki.OnMouseDown", "touch=Moved:-60,0", "frames=1", "dolapKapakiki.OnMouseUp", "frames=40");
             Assert.Equal(1, elect.dolapikiAcik);
             Assert.Equal(2, Count("PlayOneShot audisrc audiclp 0.5"));
         }
@@ -195,16 +191,16 @@ namespace Game.Tests
             var inv = Get<invenOpticalSc>();
             Assert.Equal(0, obj.agirlikvarssss);   // nothing selected: nothing placed
 
-            Do("invenOpticalSc.invenFourSp", "invenOpticalSc.invenThreeSp");
+            Then("invenOpticalSc.invenFourSp", "invenOpticalSc.invenThreeSp");
             Assert.Equal(new[] { 0, 1 }, new[] { inv.AgirlikDortConts, inv.AgirlikSekizConts });
-            Do("invenOpticalSc.invenFourSp", "ObjOpenCloseOptical.agirliktakssss", "frames=1");
+            Then("invenOpticalSc.invenFourSp", "ObjOpenCloseOptical.agirliktakssss", "frames=1");
             Assert.Equal(0, inv.AgirlikSekizConts);
             Assert.Equal(1, obj.agirlikvarssss);
             // 4 against the empty pan tips the scale; it does not level it
             Assert.True(Saw("Play anim anmSagPack \"teraziSoldanSagaTart\""));
             Assert.False(Saw("Play anim anmSagPack \"teraziSoldanDenge\""));
 
-            Do("ObjOpenCloseOptical.agirliktakssss", "frames=1");
+            Then("ObjOpenCloseOptical.agirliktakssss", "frames=1");
             Assert.Equal(0, obj.agirlikvarssss);
             Assert.Equal(new[] { 0, 1 }, new[] { inv.AgirlikDortConts, inv.invenfourcont });   // back in its slot, unselected
             Assert.False(obj.AgirlikTakDortssss.activeSelf);

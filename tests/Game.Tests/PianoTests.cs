@@ -7,13 +7,6 @@ namespace Game.Tests
 {
     public class PianoTests : GameTest
     {
-        /// <summary>More steps in the same session.</summary>
-        void Then(params string[] steps)
-        {
-            foreach (var s in steps) Stage.Step(s);
-            Assert.Empty(Host.Exceptions);
-        }
-
         // A drag around a dial's screen centre (solkpks at z 10 before the camera: (960,540)), from 0 degrees to `at`.
         static string[] Turn(string script, string at) =>
             new[] { script + ".OnMouseDown", "touch=Began:0,0@1060,540", "frames=1", "touch=Moved:0,0@" + at, "frames=2", script + ".OnMouseUp" };
