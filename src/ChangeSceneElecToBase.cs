@@ -30,10 +30,9 @@ public class ChangeSceneElecToBase : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The parameter hides the changeScenebox field, so this disables the collider that entered,
-	/// which stops it from triggering the zone again.
+	/// Turns the zone's own box off, so the zone fires only once.
 	/// </summary>
-	void OnTriggerEnter(Collider changeScenebox){
+	void OnTriggerEnter(Collider other){
 
 		changeScenebox.enabled = false;
 

@@ -30,9 +30,9 @@ public class ChangeSceneOpticalToBase : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The parameter hides the field, so the collider that entered is disabled, not changeScenebox.
+	/// Turns the zone's own box off, so the zone fires only once.
 	/// </summary>
-	void OnTriggerEnter(Collider changeScenebox){
+	void OnTriggerEnter(Collider other){
 		
 		changeScenebox.enabled = false;
 		

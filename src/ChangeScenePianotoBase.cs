@@ -30,9 +30,9 @@ public class ChangeScenePianotoBase : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The parameter hides the field, so this disables the entering collider so it fires only once.
+	/// Turns the zone's own box off, so the zone fires only once.
 	/// </summary>
-	void OnTriggerEnter(Collider changeScenebox){
+	void OnTriggerEnter(Collider other){
 
 		changeScenebox.enabled = false;
 
