@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.SceneManagement;
 using UnityStandardAssets.Characters.FirstPerson;
 
 /// <summary>
@@ -129,10 +130,10 @@ public class pauseGeneralSc : MonoBehaviour
 			Application.Quit();
 		}
 
-		// Restart and main menu both load scene index 1.
+		// Restart loads this scene again; main menu loads scene index 1.
 		if(RestartMenuAcik)
 		{
-			lodlvl.ChargementScene(1);
+			lodlvl.ChargementScene(SceneManager.GetActiveScene().buildIndex);
 		}
 
 		if(MainMenuAcik)
@@ -196,8 +197,8 @@ public class pauseGeneralSc : MonoBehaviour
 	public void sliderVolsc()
 	{
 		txtVol.text=sliderVol.value+"";
-		// This volume slider uses a 0 to 100 scale: 50 gives 0.5.
-		audiSrc.volume = sliderVol.value/100;
+		// This volume slider uses a 0 to 10 scale: 5 gives 0.5.
+		audiSrc.volume = sliderVol.value/10;
 	}
 
 	public void sliderSenssc()
