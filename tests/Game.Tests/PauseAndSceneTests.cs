@@ -35,7 +35,7 @@ namespace Game.Tests
         [Fact]
         public void EachPauseMenuLoadsOnlyOnYesAndRestartsItsOwnScene()
         {
-            foreach (var (s, no, scene) in new[] { ("PauseMenuScript", "sayNo", 1), ("pauseGeneralSc", "sayNo", 1), ("PauseBaseScene", "sayNo", 2),
+            foreach (var (s, no, scene) in new[] { ("PauseMenuScript", "sayNo", 1), ("pauseGeneralSc", "sayNo", 0), ("PauseBaseScene", "sayNo", 2),
                 ("PauseMenuPiano", "sayNo", 3), ("pauseElectrical", "ConfirmNo", 4), ("pauseOptical", "sayNo", 5) })
             {
                 // A wrong confirmation: no closes the restart box, and yes with nothing open does nothing.
@@ -47,6 +47,10 @@ namespace Game.Tests
                 Play(s, s + ".Restartsc", s + ".sayYes", "frames=8");
                 Assert.True(Saw("LoadScene " + scene), s);
             }
+            // The rigidbody room's menu restarts whichever scene it is in (above, the player's own, index 0).
+            Play("pauseGeneralSc", "loadscreen.ChargementScene(6)", "frames=6", "pauseGeneralSc.Restartsc", "pauseGeneralSc.sayYes", "frames=8");
+            Assert.Equal(2, Count("LoadScene 6"));
+            Assert.False(Saw("LoadScene 1"));
         }
 
         [Fact]
@@ -58,9 +62,9 @@ namespace Game.Tests
             Play("pauseOptical", "pauseOptical.sliderMove.maxValue=10", "pauseOptical.sliderVol.maxValue=10", "pauseOptical.sayDefault", "pauseOptical.sliderMovesc", "pauseOptical.sliderVolsc");
             Assert.Equal(10f, Get<pauseOptical>().moveSet.m_WalkSpeed);
             Assert.Equal(1f, Get<pauseOptical>().audiSrc.volume, 3);
-            // The rigidbody room's volume runs 0 to 100; its speeds all follow the move slider.
+            // The rigidbody room's volume runs 0 to 10, its default 5 giving half; its speeds all follow the move slider.
             const string G = "pauseGeneralSc.";
-            Play("pauseGeneralSc", G + "sliderVol.maxValue=100", G + "sliderMove.maxValue=10", G + "sliderVol.value=50", G + "sliderVolsc",
+            Play("pauseGeneralSc", G + "sliderVol.maxValue=10", G + "sliderSens.maxValue=10", G + "sliderMove.maxValue=10", G + "sayDefault", G + "sliderVolsc",
                 G + "sliderMove.value=7", G + "sliderMovesc");
             var g = Get<pauseGeneralSc>();
             Assert.Equal(0.5f, g.audiSrc.volume, 3);
@@ -96,6 +100,7 @@ namespace Game.Tests
             {
                 Play(s, "GameControlS.ProfContinueTwo=1", s + ".OnTriggerEnter(@BoxCollider)", "seconds=3");
                 Assert.True(Saw("LoadScene " + scene), s);
+                Assert.True(Get<BoxCollider>().enabled, s);     // the zone's own box goes off, not the one that walked in
                 Assert.Contains("\"profTwoLvlConts\":" + level, Saved("Two"));
             }
             Play("changescneebox", "changescneebox.OnTriggerEnter(@BoxCollider)", "seconds=0.3");
