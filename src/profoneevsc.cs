@@ -61,7 +61,7 @@ public class profoneevsc : MonoBehaviour
     public GameObject keytobject;
     public int keybutontouch;
     /// <summary>
-    /// Starts at 5 so the inventory hint shows before the wing button is used; 5 and 6 are its
+    /// Starts at 5 so the inventory hint shows once the wing is taken, before its button is used; 5 and 6 are its
     /// unselected and selected states.
     /// </summary>
     public int maybebutontouch =5;
@@ -92,9 +92,8 @@ public class profoneevsc : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Both the key and wing toggles write the same inventory hint objects, and the wing check
-        // runs later in the frame, so while maybebutontouch is 5 the hint is forced back on even
-        // when keybutontouch is 1.
+        // Both the key and wing toggles write the same inventory hint objects; the wing's states
+        // count only once the wing has been taken (kapiacildi).
         if(keybutontouch ==0)
         {
             spritearrowinven.SetActive(true);
@@ -112,7 +111,7 @@ public class profoneevsc : MonoBehaviour
             touchev.SetActive(true);
         }
 
-        if(maybebutontouch ==5)
+        if(maybebutontouch ==5 && kapiacildi ==1)
         {
             spritearrowinven.SetActive(true);
             spritetouchinven.SetActive(true);
