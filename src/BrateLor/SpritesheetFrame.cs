@@ -61,6 +61,11 @@ namespace BrateLor
             {
 
             }
+
+            void OnDestroy()
+            {
+                Destroy(materialCopy);
+            }
         }
     }
 }
