@@ -39,9 +39,8 @@ public class machucbir : MonoBehaviour
 
     void Update()
     {
-        // Adds the primary part's per-frame z change. A wrap from 359 to 1 adds -358, so it also
-        // passes the limit and clicks.
-        zRotCounter += PrimaryPart.transform.localEulerAngles.z - Angle;
+        // Adds the primary part's per-frame z change, the short way across 0/360.
+        zRotCounter += Mathf.DeltaAngle(Angle, PrimaryPart.transform.localEulerAngles.z);
         Angle = PrimaryPart.transform.localEulerAngles.z;
 
         Angleiki = SecondaryPart.transform.localEulerAngles.z;
