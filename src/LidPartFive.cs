@@ -43,11 +43,10 @@ public class LidPartFive : MonoBehaviour {
         axisobj = two.transform.rotation.y - currenttr.transform.rotation.y;
         Angle = two.transform.rotation.eulerAngles.y;
 
-        // Applies only when released. The bands are 30 to 150 for rot1, 151 to 270 for rot2, and
-        // 271 to 359 or 1 to 29 for rot3; angles in the one-degree gaps, such as 270.5, match
-        // none.
+        // Applies only when released. The bands are 30 to 150 for rot1, 150 to 270 for rot2, and
+        // 270 to 360 or 0 to 30 for rot3; the bands meet, so every angle matches one.
         if (contrls == 0) {
-            if (Angle < 150 && Angle > 30) {
+            if (Angle < 150 && Angle >= 30) {
                 currenttr = rot1;
 
                 // With a speedFactor of 1 the Slerp lands on the target in the same frame.
@@ -55,12 +54,12 @@ public class LidPartFive : MonoBehaviour {
 
 
             }
-            if (Angle < 270 && Angle > 151) {
+            if (Angle < 270 && Angle >= 150) {
                 currenttr = rot2;
                 two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
 
             }
-            if ((Angle < 359 && Angle > 271) || (Angle > 1 && Angle < 29)) {
+            if ((Angle < 360 && Angle >= 270) || (Angle >= 0 && Angle < 30)) {
                 currenttr = rot3;
                 two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
 

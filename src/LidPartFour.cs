@@ -43,10 +43,10 @@ public class LidPartFour : MonoBehaviour {
         axisobj = two.transform.rotation.y - currenttr.transform.rotation.y;
         Angle = two.transform.rotation.eulerAngles.y;
 
-        // Only applies while not held. The ranges are 30 to 150 for rot1, 151 to 270 for rot2, and
-        // 271 to 359 or 1 to 29 for rot3; angles in the gaps, such as 150.5, keep their pose.
+        // Only applies while not held. The ranges are 30 to 150 for rot1, 150 to 270 for rot2, and
+        // 270 to 360 or 0 to 30 for rot3; the ranges meet, so every angle snaps.
         if (contrls == 0) {
-            if (Angle < 150 && Angle > 30) {
+            if (Angle < 150 && Angle >= 30) {
                 currenttr = rot1;
 
                 // With a speedFactor of 1 the snap finishes within this frame.
@@ -54,12 +54,12 @@ public class LidPartFour : MonoBehaviour {
 
 
             }
-            if (Angle < 270 && Angle > 151) {
+            if (Angle < 270 && Angle >= 150) {
                 currenttr = rot2;
                 two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
 
             }
-            if ((Angle < 359 && Angle > 271) || (Angle > 1 && Angle < 29)) {
+            if ((Angle < 360 && Angle >= 270) || (Angle >= 0 && Angle < 30)) {
                 currenttr = rot3;
                 two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
 

@@ -47,10 +47,10 @@ public class LidPartOne : MonoBehaviour {
 
         // Shows the current Y angle on wntext, which must be assigned or this throws every frame.
         wntext.text = string.Empty + Angle;
-        // Snaps only while the ring is not held: 30 to 150 goes to rot1, 151 to 270 to rot2, and
-        // 271 to 359 or 1 to 29 to rot3; values in the gaps, such as 29.5, are left as they are.
+        // Snaps only while the ring is not held: 30 to 150 goes to rot1, 150 to 270 to rot2, and
+        // 270 to 360 or 0 to 30 to rot3; the bands meet, so every angle snaps.
         if (contrls == 0) {
-            if (Angle < 150 && Angle > 30) {
+            if (Angle < 150 && Angle >= 30) {
                 currenttr = rot1;
 
                 // A speedFactor of 1 completes the snap in one frame.
@@ -58,12 +58,12 @@ public class LidPartOne : MonoBehaviour {
 
 
             }
-            if (Angle < 270 && Angle > 151) {
+            if (Angle < 270 && Angle >= 150) {
                 currenttr = rot2;
                 two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
 
             }
-            if ((Angle < 359 && Angle > 271) || (Angle > 1 && Angle < 29)) {
+            if ((Angle < 360 && Angle >= 270) || (Angle >= 0 && Angle < 30)) {
                 currenttr = rot3;
                 two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
 

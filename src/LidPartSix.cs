@@ -45,11 +45,10 @@ public class LidPartSix : MonoBehaviour {
         axisobj = two.transform.rotation.y - currenttr.transform.rotation.y;
         Angle = two.transform.rotation.eulerAngles.y;
 
-        // Snaps only while the ring is not held. Angles from 30 to 150 go to rot1, 151 to 270 to
-        // rot2, and 271 to 359 or 1 to 29 to rot3; a value in a gap, such as 150.5 or 0.5, stays
-        // put.
+        // Snaps only while the ring is not held. Angles from 30 to 150 go to rot1, 150 to 270 to
+        // rot2, and 270 to 360 or 0 to 30 to rot3; the bands meet, so every angle snaps.
         if (contrls == 0) {
-            if (Angle < 150 && Angle > 30) {
+            if (Angle < 150 && Angle >= 30) {
                 currenttr = rot1;
 
                 // A speedFactor of 1 reaches the target in one frame; smaller values ease in over
@@ -58,12 +57,12 @@ public class LidPartSix : MonoBehaviour {
 
 
             }
-            if (Angle < 270 && Angle > 151) {
+            if (Angle < 270 && Angle >= 150) {
                 currenttr = rot2;
                 two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
 
             }
-            if ((Angle < 359 && Angle > 271) || (Angle > 1 && Angle < 29)) {
+            if ((Angle < 360 && Angle >= 270) || (Angle >= 0 && Angle < 30)) {
                 currenttr = rot3;
                 two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
 

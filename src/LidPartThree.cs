@@ -45,10 +45,10 @@ public class LidPartThree : MonoBehaviour {
         axisobj = two.transform.rotation.y - currenttr.transform.rotation.y;
         Angle = two.transform.rotation.eulerAngles.y;
 
-        // Snapping happens only after release. 30 to 150 goes to rot1, 151 to 270 to rot2, and 271
-        // to 359 or 1 to 29 to rot3; a value such as 29.5 falls between bands and is not moved.
+        // Snapping happens only after release. 30 to 150 goes to rot1, 150 to 270 to rot2, and 270
+        // to 360 or 0 to 30 to rot3; the bands meet, so every angle snaps.
         if (contrls == 0) {
-            if (Angle < 150 && Angle > 30) {
+            if (Angle < 150 && Angle >= 30) {
                 currenttr = rot1;
 
                 // With a speedFactor of 1 the ring reaches the target in one frame.
@@ -56,12 +56,12 @@ public class LidPartThree : MonoBehaviour {
 
 
             }
-            if (Angle < 270 && Angle > 151) {
+            if (Angle < 270 && Angle >= 150) {
                 currenttr = rot2;
                 two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
 
             }
-            if ((Angle < 359 && Angle > 271) || (Angle > 1 && Angle < 29)) {
+            if ((Angle < 360 && Angle >= 270) || (Angle >= 0 && Angle < 30)) {
                 currenttr = rot3;
                 two.transform.rotation = Quaternion.Slerp(two.transform.rotation, currenttr.rotation, speedFactor);
 

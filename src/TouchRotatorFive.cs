@@ -63,7 +63,7 @@ public class TouchRotatorFive : MonoBehaviour {
         if (contrls == 0)
         {
 
-            if ((Angle < 150) && (Angle > 30))
+            if ((Angle < 150) && (Angle >= 30))
             {
 
                 currenttr = SnapPointOne;
@@ -75,7 +75,7 @@ public class TouchRotatorFive : MonoBehaviour {
             }
 
 
-            if ((Angle < 270) && (Angle > 151))
+            if ((Angle < 270) && (Angle >= 150))
             {
 
                 currenttr = SnapPointTwo;
@@ -85,7 +85,7 @@ public class TouchRotatorFive : MonoBehaviour {
             }
 
 
-            if ((Angle < 359) && (Angle > 271) || (Angle > 1) && (Angle < 29))
+            if ((Angle < 360) && (Angle >= 270) || (Angle >= 0) && (Angle < 30))
             {
 
                 currenttr = SnapPointThree;

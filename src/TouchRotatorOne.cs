@@ -60,7 +60,7 @@ void OnMouseUp()
           if(contrls==0)
         {
 
-            if ((Angle < 150) && (Angle > 30))
+            if ((Angle < 150) && (Angle >= 30))
             {
 
                 currenttr = SnapPointOne;
@@ -72,7 +72,7 @@ void OnMouseUp()
             }
         
 
-                if ((Angle < 270) && (Angle > 151))
+                if ((Angle < 270) && (Angle >= 150))
             {
 
             currenttr = SnapPointTwo;
@@ -82,7 +82,7 @@ void OnMouseUp()
            }
 
 
-            if ((Angle < 359) && (Angle >271) || (Angle>1) && (Angle<29))
+            if ((Angle < 360) && (Angle >=270) || (Angle>=0) && (Angle<30))
             {
 
             currenttr = SnapPointThree;

@@ -63,7 +63,7 @@ public class alti3 : MonoBehaviour {
         if (contrls == 0)
         {
 
-            if ((Angle < 330) && (Angle > 210))
+            if ((Angle < 330) && (Angle >= 210))
             {
 
                 currenttr = SnapPointOne;
@@ -75,7 +75,7 @@ public class alti3 : MonoBehaviour {
             }
 
 
-            if ((Angle < 210) && (Angle > 90))
+            if ((Angle < 210) && (Angle >= 90))
             {
 
                 currenttr = SnapPointTwo;
@@ -85,7 +85,7 @@ public class alti3 : MonoBehaviour {
             }
 
 
-            if ((Angle < 90) && (Angle > 0) || (Angle > 330) && (Angle < 359))
+            if ((Angle < 90) && (Angle >= 0) || (Angle >= 330) && (Angle < 360))
             {
 
                 currenttr = SnapPointThree;

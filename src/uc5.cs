@@ -46,7 +46,7 @@ public class uc5 : MonoBehaviour {
 
 			// With speedFactor at 1 the slerp lands on the target in one frame; values below 1
 			// ease toward it over several frames.
-			if(Angle < 180 && Angle > 60)
+			if(Angle < 180 && Angle >= 60)
 			{
 
 				currenttr = rot2;
@@ -54,14 +54,13 @@ public class uc5 : MonoBehaviour {
 
 			}
 
-			if(Angle < 300  && Angle > 180)
+			if(Angle < 300  && Angle >= 180)
 			{
 				currenttr = rot3;
 				two.transform.rotation = Quaternion.Slerp(two.transform.rotation,currenttr.rotation,speedFactor);
 			}
-			// Exactly 0, 60, 180 and 300 match no band, so a dial resting on one of those angles
-			// is left where it is.
-			if (Angle < 60 && Angle > 0 || Angle >  300 && Angle <360) {
+			// The bands meet at 60, 180 and 300, so every angle, those included, snaps.
+			if (Angle < 60 && Angle >= 0 || Angle >=  300 && Angle <360) {
 			
 				currenttr = rot1;
 				two.transform.rotation = Quaternion.Slerp(two.transform.rotation,currenttr.rotation,speedFactor);
@@ -152,7 +151,7 @@ public class yedi5 : MonoBehaviour {
 		Angle = two.transform.rotation.eulerAngles.y; 
 		if(contrls==0){
 
-			if(Angle < 180 && Angle > 60)
+			if(Angle < 180 && Angle >= 60)
 			{
 				
 				currenttr = rot2;
@@ -160,12 +159,12 @@ public class yedi5 : MonoBehaviour {
 
 			}
 
-			if(Angle < 300  && Angle > 180)
+			if(Angle < 300  && Angle >= 180)
 			{
 				currenttr = rot3;
 				two.transform.rotation = Quaternion.Slerp(two.transform.rotation,currenttr.rotation,speedFactor);
 			}
-			if (Angle < 60 && Angle > 0 || Angle >  300 && Angle <360) {
+			if (Angle < 60 && Angle >= 0 || Angle >=  300 && Angle <360) {
 				
 				currenttr = rot1;
 				two.transform.rotation = Quaternion.Slerp(two.transform.rotation,currenttr.rotation,speedFactor);

@@ -70,7 +70,8 @@ namespace Game.Tests
                 "LidPartOne.OnMouseDown", "touch=Moved:-0.2,0", "frames=2", "LidPartOne.OnMouseUp", "frames=1" }).ToArray());
             var s = Get<sifrecontrl>();
             Assert.True(s.x1.enabled && s.x9.enabled && s.x12.enabled && s.x92.enabled && !s.x13.enabled);
-            Assert.Equal(0.6f, s.x1.two.transform.eulerAngles.y, 2); // released between bands: left where it is
+            Assert.Equal(0f, s.x1.two.transform.eulerAngles.y, 2); // released at 0.6: snapped to rot3
+            Assert.Same(s.x1.rot3, s.x1.currenttr);
             Then("sifrecontrl.success2=1", "camerafollow.backbutton", "frames=1");
             Assert.False(s.kpk1 || s.x1.enabled || s.x8.enabled || s.x12.enabled);
             Then("camerafollow.kapakgiris2", "frames=1");
@@ -78,6 +79,35 @@ namespace Game.Tests
 
             Play("birincisira", "birincisira.birsira");
             Assert.True(Get<LidPartOne>().enabled && Get<LidPartTwo>().enabled && Get<LidPartThree>().enabled);
+        }
+
+        [Fact]
+        public void LockDialsReleasedAnywhereSnapToTheBandTheyAreIn()
+        {
+            float Yaw(string dial) { var c = Stage.Target(dial); return ((GameObject)c.GetType().GetField("two").GetValue(c)).transform.eulerAngles.y; }
+            void Release(string dial, string dx) => Then(dial + ".OnMouseDown", "touch=Moved:" + dx + ",0", "frames=1", dial + ".OnMouseUp", "frames=1");
+            // Snap points at 90, 210 and 330; released at 29.4, 150.6, 270.6 and 0.6.
+            foreach (var dial in new[] { "TouchRotatorOne", "TouchRotatorThree", "TouchRotatorSeven", "TouchRotatorNine", "yedi2", "alti2", "sekiz2", "dort2" })
+            {
+                Play(dial, dial + "+AudioSource", dial + ".two.transform.eulerAngles=0,90,0", dial + ".SnapPointOne.eulerAngles=0,90,0",
+                    dial + ".SnapPointTwo.eulerAngles=0,210,0", dial + ".SnapPointThree.eulerAngles=0,330,0");
+                foreach (var (dx, y) in new[] { ("20.2", 330f), ("-60.2", 210f), ("-20.2", 330f), ("-10.2", 330f) })
+                {
+                    Release(dial, dx);
+                    Assert.Equal(y, Yaw(dial), 2);
+                }
+            }
+            // Lock 3's dial: 359.4 was left unsnapped.
+            Play("alti3", "alti3+AudioSource", "alti3.two.transform.eulerAngles=0,30,0", "alti3.SnapPointThree.eulerAngles=0,30,0");
+            Release("alti3", "10.2");
+            Assert.Equal(30f, Yaw("alti3"), 2);
+            // Lock 5's dials: exactly 60 was left unsnapped.
+            foreach (var dial in new[] { "uc5", "yedi5" })
+            {
+                Play(dial, dial + "+AudioSource", dial + ".rot2.eulerAngles=0,120,0");
+                Release(dial, "-20");
+                Assert.Equal(120f, Yaw(dial), 2);
+            }
         }
 
         [Fact]
