@@ -102,7 +102,7 @@ public class sgrtkilit : MonoBehaviour
                         grtkapaksss.colss.enabled = true;
                         anms.Play("kutusgrtmenuanm");
                     }
-                    two.transform.localPosition = new Vector3(rotatens, transform.localPosition.y, transform.localPosition.z);
+                    two.transform.localPosition = new Vector3(rotatens, two.transform.localPosition.y, two.transform.localPosition.z);
                 }
             }
         }

@@ -131,11 +131,12 @@ namespace Game.Tests
         [Fact]
         public void SgrtLatchThenLidShowTheMachinesSgrtButton()
         {
-            Play("camerafollow", "sgrtkilit.two.transform.localPosition=1.85,0,0", "grtkapaks+AudioSource", "camerafollow.machsgrt",
+            Play("camerafollow", "sgrtkilit.two.transform.localPosition=1.85,0.3,0.2", "grtkapaks+AudioSource", "camerafollow.machsgrt",
                 "sgrtkilit.OnMouseDown", "touch=Moved:-5,0", "frames=2");
             Assert.False(Get<grtkapaks>().colss.enabled); // slid the wrong way: still latched
             Then("touch=Moved:1,0", "frames=1", "touch=Moved:1,0", "frames=1", "sgrtkilit.OnMouseUp");
             Assert.True(Get<grtkapaks>().colss.enabled && Saw("Play anim anms \"kutusgrtmenuanm\""));
+            Assert.Equal(new Vector3(1.54f, 0.3f, 0.2f), Get<sgrtkilit>().two.transform.localPosition); // slid along x only
             Then("grtkapaks.OnMouseDown", "touch=Moved:60,0", "frames=1", "touch=Moved:1,0", "frames=1");
             Assert.False(Get<kutumachnscrpt>().machsgrtbtn.activeSelf); // 300 degrees: not open yet
             Then("touch=Moved:50,0", "frames=1", "touch=Moved:1,0", "frames=1");
