@@ -95,7 +95,7 @@ public class grtkapaks : MonoBehaviour
                     // inside this window.
                     if (Angle > 250)
                     {
-                        if (Angle < 256)
+                        if (Angle < 256 && rotationRate > 0f)
                         {
                             // A zero rate freezes rotatens, so later drags leave the lid in place.
                             rotationRate = 0f;

@@ -94,7 +94,7 @@ public class sgrtkilit : MonoBehaviour
                     rotatens = Mathf.Clamp(rotatens, MinClamp, MaxClamp);
                     // Angle was read at the top of Update, before this frame's move, so the unlock
                     // fires one frame after the slide gets there.
-                    if (Angle < 1.55)
+                    if (Angle < 1.55 && rotationRate > 0f)
                     {
                         rotationRate = 0f;
                         // This lets grtkapaks receive presses, so the latch must be moved before
