@@ -72,6 +72,7 @@ public class anahtarJenerator : MonoBehaviour
     {
         contms = 1;
         Sangle = solkpks.transform.localEulerAngles.z;
+        rotatenskapak = 0f;
         onceLock = 0;
     }
     /// <summary>
@@ -246,9 +247,8 @@ public class anahtarJenerator : MonoBehaviour
                 {
                     rotatenskapak += touch.deltaPosition.x * rotationRate;
                     rotkapak = Sangle + rotatenskapak;
-                    // The clamp uses the total drag and not Sangle, so the key angle stays between
-                    // 90 and 270.
-                    rotkapak = Mathf.Clamp(rotatenskapak, MinClamp, MaxClamp);
+                    // The key angle, the press angle plus this drag, stays between 90 and 270.
+                    rotkapak = Mathf.Clamp(rotkapak, MinClamp, MaxClamp);
                     solkpks.transform.localEulerAngles = new Vector3(solkpks.transform.localEulerAngles.x, solkpks.transform.localEulerAngles.y, rotkapak);
                 }
                 else if( touch.phase == TouchPhase.Ended)

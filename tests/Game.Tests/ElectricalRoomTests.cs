@@ -183,14 +183,14 @@ namespace Game.Tests
         [Fact]
         public void GeneratorKeySnapsBackInTheLockAndStartsWithEverythingFitted()
         {
-            PlayRoom("anahtarJenerator", Key, "objActiveCont.fuelTakildi=1", "anahtarJenerator.OnMouseDown", "touch=Moved:60,0", "frames=1");
+            PlayRoom("anahtarJenerator", Key, "objActiveCont.fuelTakildi=1", "anahtarJenerator.OnMouseDown", "touch=Moved:15,0", "frames=1");
             var key = Get<anahtarJenerator>();
-            Assert.Equal(120f, key.solkpks.transform.localEulerAngles.z, 2);
+            Assert.Equal(120f, key.solkpks.transform.localEulerAngles.z, 2);             // 2 degrees a pixel from where it was
             Then("anahtarJenerator.OnMouseUp", "frames=2");
             Assert.Equal(90f, key.solkpks.transform.localEulerAngles.z, 2);
             Assert.Equal(1, key.lockSelect);
 
-            Then(Drag("anahtarJenerator", 65, 0), "seconds=5.5");
+            Then(Drag("anahtarJenerator", 80, 0), "seconds=5.5");                           // 90 + 160: the start zone
             Assert.True(Saw("PlayOneShot audisrc audiMars 1") && Saw("Play anim anmGreenLight \"greenlightAnm\""));
             Assert.True(Saw("Speed anim anmRedLight \"redlightAnm\" -2") && Saw("Play audio audiSrcMotor null"));
             Assert.True(Get<objActiveCont>().motorCalisti == 1 && key.startOff == 1);
@@ -209,7 +209,10 @@ namespace Game.Tests
             Assert.Equal(220f, key.waterPim.transform.localEulerAngles.z, 2);
             Assert.True(Get<objActiveCont>().motorCalisti == 0 && key.startOff == 0);
 
-            Then("seconds=5.5", "objActiveCont.fuelTakildi=1", "cameraElect.anahtarBakSc", Drag("anahtarJenerator", 1, 0), "seconds=5.5");
+            Then("seconds=5.5", "objActiveCont.fuelTakildi=1", "cameraElect.anahtarBakSc", Drag("anahtarJenerator", 1, 0), "seconds=1");
+            Assert.Equal(182f, key.solkpks.transform.localEulerAngles.z, 2);             // a nudge from the on position starts nothing
+            Assert.Equal(0, Get<objActiveCont>().motorCalisti);
+            Then(Drag("anahtarJenerator", 35, 0), "seconds=5.5");
             Assert.Equal(1, Get<objActiveCont>().motorCalisti);
             Assert.Equal(220f, key.fuelPim.transform.localEulerAngles.z, 2);
             Assert.Equal(1, Count("Play anim anmJene \"jeneratorAnahAnm\""));           // the cut-scene runs once
