@@ -35,6 +35,8 @@ public class dolapKapakBir : MonoBehaviour
 	void OnMouseDown ()
 	{
 		contms = 1;
+		Sangle = solkpks.transform.localEulerAngles.y;
+		rotatenskapak = 0f;
 	}
 
 	void OnMouseUp ()
@@ -84,10 +86,9 @@ public class dolapKapakBir : MonoBehaviour
 				{
 					// Horizontal drag accumulates at 0.5 degrees per pixel.
 					rotatenskapak += tah.deltaPosition.x * rotationRate;
-					rotkapak = Sangles - rotatenskapak;
-					// The yaw written is the accumulated drag clamped to 320..359; for example an
-					// accumulated 400 writes 359.
-					rotkapak = Mathf.Clamp (rotatenskapak, MinClamp, MaxClamp);
+					rotkapak = Sangle - rotatenskapak;
+					// The yaw written is the press yaw less this drag, clamped to 320..359.
+					rotkapak = Mathf.Clamp (rotkapak, MinClamp, MaxClamp);
 
 					solkpks.transform.localEulerAngles = new Vector3 (solkpks.transform.localEulerAngles.x, rotkapak, solkpks.transform.localEulerAngles.z);
 				}

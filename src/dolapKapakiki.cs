@@ -30,6 +30,8 @@ public class dolapKapakiki : MonoBehaviour
 	void OnMouseDown ()
 	{
 		contms = 1;
+		Sangle = solkpks.transform.localEulerAngles.y;
+		rotatenskapak = 0f;
 	}
 
 	void OnMouseUp ()
@@ -77,9 +79,9 @@ public class dolapKapakiki : MonoBehaviour
 				{
 					// Horizontal drag accumulates at 0.5 degrees per pixel.
 					rotatenskapak += tah.deltaPosition.x * rotationRate;
-					rotkapak = Sangles - rotatenskapak;
-					// The yaw written is the accumulated drag clamped to 320..359.
-					rotkapak = Mathf.Clamp (rotatenskapak, MinClamp, MaxClamp);
+					rotkapak = Sangle - rotatenskapak;
+					// The yaw written is the press yaw less this drag, clamped to 320..359.
+					rotkapak = Mathf.Clamp (rotkapak, MinClamp, MaxClamp);
 
 					solkpks.transform.localEulerAngles = new Vector3 (solkpks.transform.localEulerAngles.x, rotkapak, solkpks.transform.localEulerAngles.z);
 				}

@@ -163,21 +163,31 @@ namespace Game.Tests
         [Fact]
         public void CabinetDoorsOpenOnlyWhenReleasedInTheirWindow()
         {
+            // Both doors rest shut at 359, as in the room.
             Play("dolapKapakBir", "dolapKapakBir.aciktr.localEulerAngles=0,240,0", "dolapKapakiki.aciktr.localEulerAngles=0,240,0",
-                "cameraElect.dolaikiBakSc", "dolapKapakiki.OnMouseDown", "touch=Moved:700,0", "frames=1", "dolapKapakiki.OnMouseUp", "frames=60");
+                "dolapKapakBir.solkpks.transform.localEulerAngles=0,359,0", "dolapKapakBir.solkpkstr.localEulerAngles=0,359,0",
+                "dolapKapakiki.solkpks.transform.localEulerAngles=0,359,0", "dolapKapakiki.solkpkstr.localEulerAngles=0,359,0",
+                "cameraElect.dolaikiBakSc", "dolapKapakiki.OnMouseDown", "touch=Moved:20,0", "frames=1");
             var elect = Get<cameraElect>();
             var two = Get<dolapKapakiki>();
-            Assert.Equal(0, elect.dolapikiAcik);   // released past the window: it swings back shut
-            Assert.True(two.solkpks.transform.localEulerAngles.y > 355f);
+            Assert.Equal(349f, two.solkpks.transform.localEulerAngles.y, 2);   // half a degree a pixel from where it was
+            Then("dolapKapakiki.OnMouseUp", "frames=60");
+            Assert.Equal(0, elect.dolapikiAcik);   // released short of the window: it swings back shut
+            Assert.True(two.solkpks.transform.localEulerAngles.y > 358f);
+            Then("dolapKapakiki.OnMouseDown", "touch=Moved:20,0", "frames=1");
+            Assert.Equal(349f, two.solkpks.transform.localEulerAngles.y, 0);   // the last press's drag is not added again
+            Then("dolapKapakiki.OnMouseUp", "frames=60");
 
-            Then("cameraElect.dolapBirBakSc", "dolapKapakBir.OnMouseDown", "touch=Moved:640,0", "frames=1", "dolapKapakBir.OnMouseUp", "frames=40");
+            Then("cameraElect.dolapBirBakSc", "dolapKapakBir.OnMouseDown", "touch=Moved:20,0", "frames=1", "touch=Moved:20,0", "frames=1");
             var one = Get<dolapKapakBir>();
+            Assert.Equal(339f, one.solkpks.transform.localEulerAngles.y, 2);   // 40 pixels turn it 20 degrees, however they come
+            Then("touch=Moved:40,0", "frames=1", "dolapKapakBir.OnMouseUp", "frames=40");
             Assert.Equal(1, elect.dolapbirAcik);
             Assert.Equal(1, one.kapakac);
             Assert.False(one.enabled || one.boxColl.enabled);
             Assert.True(elect.dolapBirUstBT.activeSelf);
 
-            Then("cameraElect.dolaikiBakSc", "dolapKapakiki.OnMouseDown", "touch=Moved:-60,0", "frames=1", "dolapKapakiki.OnMouseUp", "frames=40");
+            Then("cameraElect.dolaikiBakSc", "dolapKapakiki.OnMouseDown", "touch=Moved:80,0", "frames=1", "dolapKapakiki.OnMouseUp", "frames=40");
             Assert.Equal(1, elect.dolapikiAcik);
             Assert.Equal(2, Count("PlayOneShot audisrc audiclp 0.5"));
         }
