@@ -64,8 +64,9 @@ public class gateDort : MonoBehaviour
 
 			// The x offset equals osilosZ and the x scale is osilosQ/4. With osilosQ = 1 this
 			// shows a quarter of the texture width.
-			OsilosRend.material.SetTextureOffset ("_MainTex", new Vector2 (osilosZ, 0));
-			OsilosRend.material.SetTextureScale ("_MainTex", new Vector2 (osilosQ / 4f, osilosT));
+			// sharedMaterial: reading .material after assigning it would clone it every frame.
+			OsilosRend.sharedMaterial.SetTextureOffset ("_MainTex", new Vector2 (osilosZ, 0));
+			OsilosRend.sharedMaterial.SetTextureScale ("_MainTex", new Vector2 (osilosQ / 4f, osilosT));
 		}
 	}
 	/// <summary>
