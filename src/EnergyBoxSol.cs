@@ -32,6 +32,7 @@ public class  EnergyBoxSol: MonoBehaviour
 		contms = 1;
 		// Records the handle's x at press and at release.
 		Sangle = solkpks.transform.localPosition.x;
+		rotatenskapak = 0f;
 	}
 
 	void OnMouseUp ()
@@ -56,12 +57,12 @@ public class  EnergyBoxSol: MonoBehaviour
 			{
 				if (tah.phase == TouchPhase.Moved)
 				{
-					// The rate is negated, so dragging right lowers x. A 10 px rightward drag adds
-					// -0.1.
+					// The rate is negated and then subtracted, so dragging right raises x. A 10 px
+					// rightward drag adds 0.1.
 					rotatenskapak += tah.deltaPosition.x * -rotationRate;
 					rotkapak = Sangle - rotatenskapak;
-					// The x written is the accumulated drag clamped to -0.2473..0.2861.
-					rotkapak = Mathf.Clamp (rotatenskapak, MinClamp, MaxClamp);
+					// The x written is the press x moved by this drag, clamped to -0.2473..0.2861.
+					rotkapak = Mathf.Clamp (rotkapak, MinClamp, MaxClamp);
 
 					solkpks.transform.localPosition = new Vector3 (rotkapak, solkpks.transform.localPosition.y, solkpks.transform.localPosition.z);
 				}

@@ -249,12 +249,12 @@ namespace Game.Tests
         [Fact]
         public void EnergyBoxHandlesKeepToTheirSlidersRanges()
         {
-            PlayRoom("EnergyBoxSag", "EnergyBoxSag.OnMouseDown", "touch=Moved:-100,0", "frames=1");
+            PlayRoom("EnergyBoxSag", "EnergyBoxSag.OnMouseDown", "touch=Moved:100,0", "frames=1");
             var sag = Get<EnergyBoxSag>().solkpks.transform;
             Assert.Equal(0.270, sag.localPosition.x, 4);
-            Then("touch=Moved:200,0", "frames=1", "EnergyBoxSag.OnMouseUp");
+            Then("touch=Moved:-200,0", "frames=1", "EnergyBoxSag.OnMouseUp");
             Assert.Equal(-0.2635, sag.localPosition.x, 4);
-            Then("EnergyBoxSol.OnMouseDown", "touch=Moved:200,0", "frames=1", "touch=Moved:-400,0", "frames=1");
+            Then("EnergyBoxSol.OnMouseDown", "touch=Moved:-200,0", "frames=1", "touch=Moved:400,0", "frames=1");
             Assert.Equal(0.2861, Get<EnergyBoxSol>().solkpks.transform.localPosition.x, 4);
         }
 
