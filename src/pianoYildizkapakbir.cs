@@ -47,6 +47,7 @@ public class pianoYildizkapakbir : MonoBehaviour
 
     void Start()
     {
+        rotatenskapak = MaxClamp;
 
     }
 

@@ -40,6 +40,7 @@ public class pianoYildizkapakiki : MonoBehaviour
     }
 
     void Start() {
+        rotatenskapak = MaxClamp;
       
     }
 

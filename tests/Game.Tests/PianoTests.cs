@@ -104,9 +104,12 @@ namespace Game.Tests
         [Fact]
         public void StarLidsDragOpenReportAndEaseOpen()
         {
-            // An upward drag keeps lid one shut; a downward one opens it.
+            // A first small drag turns lid one from its shut 359 and keeps it shut; an upward drag too; a longer downward one opens it.
             Play("pianoYildizkapakbir", "pianoYildizkapakbir.solkpks.transform.localEulerAngles=0,0,359", "pianoYildizkapakbir.aciktr.localEulerAngles=0,0,270",
-                "frames=1", "pianoYildizkapakbir.OnMouseDown", "touch=Moved:0,400", "frames=1", "touch=Moved:0,400", "frames=1");
+                "frames=1", "pianoYildizkapakbir.OnMouseDown", "touch=Moved:0,-5", "frames=1", "touch=Moved:0,-5", "frames=1");
+            Assert.Equal(0, Get<camrotpiano>().yildizbirkapakacik);
+            Assert.Equal(349f, Get<pianoYildizkapakbir>().solkpks.transform.localEulerAngles.z, 2);
+            Then("touch=Moved:0,400", "frames=1", "touch=Moved:0,400", "frames=1");
             Assert.Equal(0, Get<camrotpiano>().yildizbirkapakacik);
             Then("touch=Moved:0,-30", "frames=1", "touch=Moved:0,-5", "frames=1", "pianoYildizkapakbir.OnMouseUp", "frames=30");
             var one = Get<pianoYildizkapakbir>();
@@ -116,7 +119,9 @@ namespace Game.Tests
             Assert.Equal(-4.256f, one.transformBirYakin.transform.localPosition.z, 3);
             // Lid two, its star attached: the open lid offers the puzzle piece.
             Play("pianoYildizkapakiki", "camrotpiano.yildizikitakildicont=1", "pianoYildizkapakiki.solkpks.transform.localEulerAngles=0,0,359",
-                "frames=1", "pianoYildizkapakiki.OnMouseDown", "touch=Moved:0,-40", "frames=1", "touch=Moved:0,-5", "frames=1");
+                "frames=1", "pianoYildizkapakiki.OnMouseDown", "touch=Moved:0,-5", "frames=1", "touch=Moved:0,-5", "frames=1");
+            Assert.Equal(0, Get<camrotpiano>().yildizikikapakacik);
+            Then("touch=Moved:0,-40", "frames=1", "touch=Moved:0,-5", "frames=1");
             Assert.Equal(1, Get<camrotpiano>().yildizikikapakacik);
             Assert.True(Get<camrotpiano>().puzzlealButn.activeSelf);
         }
