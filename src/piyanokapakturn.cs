@@ -94,9 +94,9 @@ public class piyanokapakturn : MonoBehaviour
 
                     // The accumulated drag is scaled down by 100. For example, rate 5 with a delta
                     // of 10 adds 50, which moves the lid 0.5 degrees.
-                    float NewRot = solkpks.transform.localEulerAngles.x - (rotatenskapak / 100f);
+                    float NewRot = Mathf.DeltaAngle(0, solkpks.transform.localEulerAngles.x) - (rotatenskapak / 100f);
                     NewRot = Mathf.Clamp(NewRot, MinClamp, MaxClamp);
-                    solkpks.transform.localEulerAngles = new Vector3(-NewRot, solkpks.transform.localEulerAngles.y, solkpks.transform.localEulerAngles.z);
+                    solkpks.transform.localEulerAngles = new Vector3(NewRot, solkpks.transform.localEulerAngles.y, solkpks.transform.localEulerAngles.z);
                 }
                 else if (touch.phase == TouchPhase.Ended) {
 

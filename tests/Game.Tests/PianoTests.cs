@@ -62,7 +62,14 @@ namespace Game.Tests
                 "frames=1", "touch=Moved:0,20", "frames=2");
             var lid = Get<piyanokapakturn>();
             Assert.Equal(0, lid.kapakacildi);
-            Then("piyanokapakturn.OnMouseDown", "touch=Moved:0,20", "frames=1", "piyanokapakturn.OnMouseUp", "frames=2");
+            // Held, a short drag turns the lid a degree and it falls shut again; a longer one follows the finger open.
+            Then("piyanokapakturn.OnMouseDown", "touch=Moved:0,20", "frames=1");
+            Assert.Equal(29f, lid.transform.localEulerAngles.x, 2);
+            Then("piyanokapakturn.OnMouseUp", "frames=2");
+            Assert.Equal(0, lid.kapakacildi);
+            Assert.Equal(30f, lid.transform.localEulerAngles.x, 2);
+            Then("piyanokapakturn.OnMouseDown", "touch=Moved:0,100", "frames=1", "touch=Moved:0,100", "frames=1", "touch=Moved:0,100", "frames=1",
+                "piyanokapakturn.OnMouseUp", "frames=2");
             Assert.Equal(1, lid.kapakacildi);
             Assert.Equal(1, Get<camrotpiano>().piyanokapakacik);
             Assert.True(Saw("PlayOneShot audisrc audiclps 1") && Saw("SetActive pianotusbak true") && Saw("SetActive piyanokapakbak false"));
