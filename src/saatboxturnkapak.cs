@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// This lid opens by vertical drag. Once tilted past 30 degrees it eases to the open pose, and
+/// This lid opens by vertical drag. Once tilted past 25 degrees it eases to the open pose, and
 /// after 2 s it moves transformPos and switches the camera.
 /// </summary>
 public class saatboxturnkapak : MonoBehaviour
@@ -48,12 +48,12 @@ public class saatboxturnkapak : MonoBehaviour
          Sangle += 360;
         }
         
-        if(Sangle > 30){
+        if(Sangle > 25){
            LeftLid.transform.rotation = Quaternion.Slerp(LeftLid.transform.rotation, aciktr.rotation, targetRot);
         }
      
          // CoroutineCont becomes 1 inside TransformPoss, so this starts it only once.
-         if(Sangle > 30 && CoroutineCont == 0){
+         if(Sangle > 25 && CoroutineCont == 0){
             StartCoroutine(TransformPoss());
          }
         

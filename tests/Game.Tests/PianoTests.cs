@@ -228,7 +228,8 @@ namespace Game.Tests
                 "turnSc.LeftLid.transform.position=0,0,10", "frames=1",
                 "saatboxturnkapak.OnMouseDown", "touch=Moved:0,-20", "frames=2", "saatboxturnkapak.OnMouseUp", "seconds=2.1");
             Assert.Equal(0, Get<camrotpiano>().saatboxkapakacik);
-            Then("saatboxturnkapak.OnMouseDown", "touch=Moved:0,40", "frames=2", "saatboxturnkapak.OnMouseUp", "seconds=2.1");
+            // Tilted past 25 (pitch -24: about 27) the drag stops and the lid opens.
+            Then("saatboxturnkapak.OnMouseDown", "touch=Moved:0,24", "frames=1", "touch=Moved:0,1", "frames=1", "saatboxturnkapak.OnMouseUp", "seconds=2.1");
             Assert.Equal(1, Get<camrotpiano>().saatboxkapakacik);
             Assert.True(Get<camrotpiano>().saatboxBakUst.activeSelf);
             // Drawers pulled out let their dials follow the turns: 30 for all, then 90, 240, 300.
