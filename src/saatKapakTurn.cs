@@ -69,10 +69,10 @@ public class saatKapakTurn : MonoBehaviour
          if(contms == 1){ 
             if (touch.phase == TouchPhase.Moved) 
             {
-                // Dragging right lowers the yaw.
+                // Dragging left lowers the yaw.
                 rotatenskapak += touch.deltaPosition.x * -rotationRate;
                 rotkapak = Sangles - rotatenskapak;
-                rotkapak = Mathf.Clamp(rotatenskapak, MinClamp, MaxClamp);
+                rotkapak = Mathf.Clamp(rotkapak, MinClamp, MaxClamp);
               
                LeftLid.transform.localEulerAngles =
 		       new Vector3(LeftLid.transform.localEulerAngles.x,

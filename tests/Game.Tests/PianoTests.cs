@@ -162,11 +162,12 @@ namespace Game.Tests
         [Fact]
         public void ClockLidOpensThenHandsWindersAndCrankRunTheClock()
         {
-            // Released at yaw 60 the lid stays shut; at 34 it opens and shows the clock's sections.
+            // A short drag turns the lid from its yaw of 91 to 86 and released there it stays shut; dragged on to 34 it opens and shows the clock's sections.
             Play("saatKapakTurn", "saatKapakTurn.LeftLid.transform.localEulerAngles=0,91,0", "frames=1",
-                "saatKapakTurn.OnMouseDown", "touch=Moved:-60,0", "frames=2", "saatKapakTurn.OnMouseUp");
+                "saatKapakTurn.OnMouseDown", "touch=Moved:-5,0", "frames=2", "saatKapakTurn.OnMouseUp");
             Assert.Equal(0, Get<camrotpiano>().saatkapakacik);
-            Then("saatKapakTurn.OnMouseDown", "touch=Moved:30,0", "frames=2", "saatKapakTurn.OnMouseUp");
+            Assert.Equal(86f, Get<saatKapakTurn>().LeftLid.transform.localEulerAngles.y, 2);
+            Then("saatKapakTurn.OnMouseDown", "touch=Moved:-30,0", "frames=1", "touch=Moved:-30,0", "frames=2", "saatKapakTurn.OnMouseUp");
             Assert.Equal(1, Get<camrotpiano>().saatkapakacik);
             Assert.True(Get<camrotpiano>().saatust.activeSelf && Saw("PlayOneShot audisrc audiclp 0.5"));
 
