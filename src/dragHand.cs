@@ -27,7 +27,7 @@ public class dragHand : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDrag
     public void OnEndDrag(PointerEventData eventData) {
         itemBeingDragged = null;
         GetComponent<CanvasGroup>().blocksRaycasts = true;
-        if (transform.parent != startParent) {
+        if (transform.parent == startParent) {
             transform.position = startPosition;
         }
 

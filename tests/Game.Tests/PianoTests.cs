@@ -281,13 +281,16 @@ namespace Game.Tests
             Assert.InRange(Get<spectrmms>().cubes[19].transform.localScale.y, 0f, 0.001f);
             Play("sounddsplay", "frames=1");
             Assert.Equal("soundvalue1", Get<sounddsplay>().teztsound3.text);
-            // The dragged item follows the pointer and lets raycasts through until dropped.
+            // The dragged item follows the pointer and lets raycasts through until dropped; dropped on nothing it goes back.
             Play("dragHand", "dragHand+CanvasGroup", "dragHand.OnBeginDrag(pointer)", "mouse=0:down@300,200", "dragHand.OnDrag(pointer)");
             Assert.Same(Get<dragHand>().gameObject, dragHand.itemBeingDragged);
             Assert.False(Get<dragHand>().GetComponent<CanvasGroup>().blocksRaycasts);
             Then("dragHand.OnEndDrag(pointer)");
-            Assert.Equal(300f, Get<dragHand>().transform.position.x);
+            Assert.Equal(0f, Get<dragHand>().transform.position.x);
             Assert.True(dragHand.itemBeingDragged == null && Get<dragHand>().GetComponent<CanvasGroup>().blocksRaycasts);
+            // Dropped on a slot (its new parent) it stays where it was let go.
+            Then("dragHand.OnBeginDrag(pointer)", "dragHand.OnDrag(pointer)", "dragHand.transform.parent=@Image", "dragHand.OnEndDrag(pointer)");
+            Assert.Equal(300f, Get<dragHand>().transform.position.x);
         }
     }
 }
