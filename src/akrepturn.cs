@@ -45,9 +45,8 @@ public class akrepturn : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Sums the per-frame change in z; a wrap from 359 to 1 adds about -358, which also goes
-        // over the limit and plays the tick.
-        zRotCounter += solkpks.transform.localEulerAngles.z - Angle;
+        // Sums the per-frame change in z; a wrap from 359 to 1 adds 2, not -358.
+        zRotCounter += Mathf.DeltaAngle(Angle, solkpks.transform.localEulerAngles.z);
         Angle = solkpks.transform.localEulerAngles.z;
         // Plays a tick sound roughly every zRotLimit degrees of turning, 2 by default.
         if (Mathf.Abs(zRotCounter) > zRotLimit)

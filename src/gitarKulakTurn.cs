@@ -56,7 +56,7 @@ public class gitarKulakTurn : MonoBehaviour
     void Update()
     {
         // Ticks every 2 degrees or more of turning, from Update, whether or not the peg is held.
-        zRotCounter += solkpks.transform.localEulerAngles.z - Angle;
+        zRotCounter += Mathf.DeltaAngle(Angle, solkpks.transform.localEulerAngles.z);
         Angle = solkpks.transform.localEulerAngles.z;
         if (Mathf.Abs(zRotCounter) > zRotLimit)
         {

@@ -44,9 +44,7 @@ public class kurmaTurniki : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Because euler z wraps at 360, one frame crossing 0 makes a large jump and also plays the
-        // tick.
-        zRotCounter += solkpks.transform.localEulerAngles.z - Angle;
+        zRotCounter += Mathf.DeltaAngle(Angle, solkpks.transform.localEulerAngles.z);
         Angle = solkpks.transform.localEulerAngles.z;
         if (Mathf.Abs(zRotCounter) > zRotLimit)
         {

@@ -46,7 +46,7 @@ public class kurmaturn : MonoBehaviour
     {
         // Tick counting follows only the main object; the second one moves along with it and gives
         // no separate sound.
-        zRotCounter += solkpks.transform.localEulerAngles.z - Angle;
+        zRotCounter += Mathf.DeltaAngle(Angle, solkpks.transform.localEulerAngles.z);
         Angle = solkpks.transform.localEulerAngles.z;
         if (Mathf.Abs(zRotCounter) > zRotLimit)
         {

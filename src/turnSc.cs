@@ -94,9 +94,8 @@ public class turnSc : MonoBehaviour {
     };
   
     
-    // Adds the lid's yaw change since last frame. A step across 0/360 reads as about 360 and also
-    // fires a click.
-    zRotCounter = zRotCounter + LeftLid.transform.localEulerAngles.y - Angle;
+    // Adds the lid's yaw change since last frame, a step across 0/360 included.
+    zRotCounter = zRotCounter + Mathf.DeltaAngle(Angle, LeftLid.transform.localEulerAngles.y);
     Angle = LeftLid.transform.localEulerAngles.y;
 
     // After the total passes zRotLimit the counter restarts at 0 and the rest is dropped, so it

@@ -44,7 +44,7 @@ public class yelkovanturn : MonoBehaviour
     {
         // The counter adds up change in degrees, and the sound resets it, so each tick stands for
         // more than 2 degrees of travel.
-        zRotCounter += solkpks.transform.localEulerAngles.z - Angle;
+        zRotCounter += Mathf.DeltaAngle(Angle, solkpks.transform.localEulerAngles.z);
         Angle = solkpks.transform.localEulerAngles.z;
         if (Mathf.Abs(zRotCounter) > zRotLimit)
         {
