@@ -1231,6 +1231,7 @@ public class camrotpiano : MonoBehaviour
          objalindibutcon.backbutonlarkapak();
          anmContainer.invenanimgiris();
         piyanoCollider.enabled=false;
+        piyanoAnahtarColl.enabled=false;
         cam1.enabled=true;
         cam2.enabled=false;
 
