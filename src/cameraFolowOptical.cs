@@ -669,7 +669,7 @@ public class cameraFolowOptical: MonoBehaviour
     public void backButonCam()
     {
         //eger terazi kullandiktan sonra camera ics kameraya almis ise terazi degilse bunu yapma
-        if (teraziLeftSecondCam == 0 || TeraziRightSecondCam == 0)
+        if (teraziLeftSecondCam == 0 && TeraziRightSecondCam == 0)
         {
             //buton ikon animasyonunu ayarlama
 
