@@ -753,9 +753,7 @@ public class ObjOpenCloseOptical : MonoBehaviour {
 				audisrc.PlayOneShot (audiClip, 1f);
 				invenOpt.AgirlikDortConts = 3;
 				invenOpt.invenfourcont = 0;
-				// This sets the Oniki placed flag for the Dort weight, unlike the other three
-				// pans, which set AgirlikTakildiDort.
-				butonContOpt.AgirlikTakildiOniki = 1;
+				butonContOpt.AgirlikTakildiDort = 1;
 				invenOpt.invenFourSp ();
 				WeightSSSS  = 4;
 				anmLockSag = 0;
