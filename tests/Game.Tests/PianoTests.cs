@@ -62,7 +62,14 @@ namespace Game.Tests
                 "frames=1", "touch=Moved:0,20", "frames=2");
             var lid = Get<piyanokapakturn>();
             Assert.Equal(0, lid.kapakacildi);
-            Then("piyanokapakturn.OnMouseDown", "touch=Moved:0,20", "frames=1", "piyanokapakturn.OnMouseUp", "frames=2");
+            // Held, a short drag turns the lid a degree and it falls shut again; a longer one follows the finger open.
+            Then("piyanokapakturn.OnMouseDown", "touch=Moved:0,20", "frames=1");
+            Assert.Equal(29f, lid.transform.localEulerAngles.x, 2);
+            Then("piyanokapakturn.OnMouseUp", "frames=2");
+            Assert.Equal(0, lid.kapakacildi);
+            Assert.Equal(30f, lid.transform.localEulerAngles.x, 2);
+            Then("piyanokapakturn.OnMouseDown", "touch=Moved:0,100", "frames=1", "touch=Moved:0,100", "frames=1", "touch=Moved:0,100", "frames=1",
+                "piyanokapakturn.OnMouseUp", "frames=2");
             Assert.Equal(1, lid.kapakacildi);
             Assert.Equal(1, Get<camrotpiano>().piyanokapakacik);
             Assert.True(Saw("PlayOneShot audisrc audiclps 1") && Saw("SetActive pianotusbak true") && Saw("SetActive piyanokapakbak false"));
@@ -104,9 +111,12 @@ namespace Game.Tests
         [Fact]
         public void StarLidsDragOpenReportAndEaseOpen()
         {
-            // An upward drag keeps lid one shut; a downward one opens it.
+            // A first small drag turns lid one from its shut 359 and keeps it shut; an upward drag too; a longer downward one opens it.
             Play("pianoYildizkapakbir", "pianoYildizkapakbir.solkpks.transform.localEulerAngles=0,0,359", "pianoYildizkapakbir.aciktr.localEulerAngles=0,0,270",
-                "frames=1", "pianoYildizkapakbir.OnMouseDown", "touch=Moved:0,400", "frames=1", "touch=Moved:0,400", "frames=1");
+                "frames=1", "pianoYildizkapakbir.OnMouseDown", "touch=Moved:0,-5", "frames=1", "touch=Moved:0,-5", "frames=1");
+            Assert.Equal(0, Get<camrotpiano>().yildizbirkapakacik);
+            Assert.Equal(349f, Get<pianoYildizkapakbir>().solkpks.transform.localEulerAngles.z, 2);
+            Then("touch=Moved:0,400", "frames=1", "touch=Moved:0,400", "frames=1");
             Assert.Equal(0, Get<camrotpiano>().yildizbirkapakacik);
             Then("touch=Moved:0,-30", "frames=1", "touch=Moved:0,-5", "frames=1", "pianoYildizkapakbir.OnMouseUp", "frames=30");
             var one = Get<pianoYildizkapakbir>();
@@ -116,7 +126,9 @@ namespace Game.Tests
             Assert.Equal(-4.256f, one.transformBirYakin.transform.localPosition.z, 3);
             // Lid two, its star attached: the open lid offers the puzzle piece.
             Play("pianoYildizkapakiki", "camrotpiano.yildizikitakildicont=1", "pianoYildizkapakiki.solkpks.transform.localEulerAngles=0,0,359",
-                "frames=1", "pianoYildizkapakiki.OnMouseDown", "touch=Moved:0,-40", "frames=1", "touch=Moved:0,-5", "frames=1");
+                "frames=1", "pianoYildizkapakiki.OnMouseDown", "touch=Moved:0,-5", "frames=1", "touch=Moved:0,-5", "frames=1");
+            Assert.Equal(0, Get<camrotpiano>().yildizikikapakacik);
+            Then("touch=Moved:0,-40", "frames=1", "touch=Moved:0,-5", "frames=1");
             Assert.Equal(1, Get<camrotpiano>().yildizikikapakacik);
             Assert.True(Get<camrotpiano>().puzzlealButn.activeSelf);
         }
@@ -150,11 +162,12 @@ namespace Game.Tests
         [Fact]
         public void ClockLidOpensThenHandsWindersAndCrankRunTheClock()
         {
-            // Released at yaw 60 the lid stays shut; at 34 it opens and shows the clock's sections.
+            // A short drag turns the lid from its yaw of 91 to 86 and released there it stays shut; dragged on to 34 it opens and shows the clock's sections.
             Play("saatKapakTurn", "saatKapakTurn.LeftLid.transform.localEulerAngles=0,91,0", "frames=1",
-                "saatKapakTurn.OnMouseDown", "touch=Moved:-60,0", "frames=2", "saatKapakTurn.OnMouseUp");
+                "saatKapakTurn.OnMouseDown", "touch=Moved:-5,0", "frames=2", "saatKapakTurn.OnMouseUp");
             Assert.Equal(0, Get<camrotpiano>().saatkapakacik);
-            Then("saatKapakTurn.OnMouseDown", "touch=Moved:30,0", "frames=2", "saatKapakTurn.OnMouseUp");
+            Assert.Equal(86f, Get<saatKapakTurn>().LeftLid.transform.localEulerAngles.y, 2);
+            Then("saatKapakTurn.OnMouseDown", "touch=Moved:-30,0", "frames=1", "touch=Moved:-30,0", "frames=2", "saatKapakTurn.OnMouseUp");
             Assert.Equal(1, Get<camrotpiano>().saatkapakacik);
             Assert.True(Get<camrotpiano>().saatust.activeSelf && Saw("PlayOneShot audisrc audiclp 0.5"));
 
@@ -216,7 +229,8 @@ namespace Game.Tests
                 "turnSc.LeftLid.transform.position=0,0,10", "frames=1",
                 "saatboxturnkapak.OnMouseDown", "touch=Moved:0,-20", "frames=2", "saatboxturnkapak.OnMouseUp", "seconds=2.1");
             Assert.Equal(0, Get<camrotpiano>().saatboxkapakacik);
-            Then("saatboxturnkapak.OnMouseDown", "touch=Moved:0,40", "frames=2", "saatboxturnkapak.OnMouseUp", "seconds=2.1");
+            // Tilted past 25 (pitch -24: about 27) the drag stops and the lid opens.
+            Then("saatboxturnkapak.OnMouseDown", "touch=Moved:0,24", "frames=1", "touch=Moved:0,1", "frames=1", "saatboxturnkapak.OnMouseUp", "seconds=2.1");
             Assert.Equal(1, Get<camrotpiano>().saatboxkapakacik);
             Assert.True(Get<camrotpiano>().saatboxBakUst.activeSelf);
             // Drawers pulled out let their dials follow the turns: 30 for all, then 90, 240, 300.
@@ -267,13 +281,16 @@ namespace Game.Tests
             Assert.InRange(Get<spectrmms>().cubes[19].transform.localScale.y, 0f, 0.001f);
             Play("sounddsplay", "frames=1");
             Assert.Equal("soundvalue1", Get<sounddsplay>().teztsound3.text);
-            // The dragged item follows the pointer and lets raycasts through until dropped.
+            // The dragged item follows the pointer and lets raycasts through until dropped; dropped on nothing it goes back.
             Play("dragHand", "dragHand+CanvasGroup", "dragHand.OnBeginDrag(pointer)", "mouse=0:down@300,200", "dragHand.OnDrag(pointer)");
             Assert.Same(Get<dragHand>().gameObject, dragHand.itemBeingDragged);
             Assert.False(Get<dragHand>().GetComponent<CanvasGroup>().blocksRaycasts);
             Then("dragHand.OnEndDrag(pointer)");
-            Assert.Equal(300f, Get<dragHand>().transform.position.x);
+            Assert.Equal(0f, Get<dragHand>().transform.position.x);
             Assert.True(dragHand.itemBeingDragged == null && Get<dragHand>().GetComponent<CanvasGroup>().blocksRaycasts);
+            // Dropped on a slot (its new parent) it stays where it was let go.
+            Then("dragHand.OnBeginDrag(pointer)", "dragHand.OnDrag(pointer)", "dragHand.transform.parent=@Image", "dragHand.OnEndDrag(pointer)");
+            Assert.Equal(300f, Get<dragHand>().transform.position.x);
         }
     }
 }
