@@ -73,6 +73,8 @@ public class AnmNoteBook : MonoBehaviour {
     public void SpriteAnm()
     {
         StartCoroutine(NoteikiSprite());
+        // Set immediately here and set again when the sprite coroutine finishes.
+        pianopass.kitapcaliki = 1;
     }
 
     IEnumerator ilkKonus()
