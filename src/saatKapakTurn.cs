@@ -30,6 +30,8 @@ public class saatKapakTurn : MonoBehaviour
     
    void OnMouseDown(){
     contms = 1;
+    Sangle = LeftLid.transform.localEulerAngles.y;
+    rotatenskapak = 0;
    }
    void OnMouseUp(){
     contms = 0;
@@ -69,9 +71,9 @@ public class saatKapakTurn : MonoBehaviour
          if(contms == 1){ 
             if (touch.phase == TouchPhase.Moved) 
             {
-                // Dragging left lowers the yaw.
+                // Dragging left lowers the yaw from where the press found it.
                 rotatenskapak += touch.deltaPosition.x * -rotationRate;
-                rotkapak = Sangles - rotatenskapak;
+                rotkapak = Sangle - rotatenskapak;
                 rotkapak = Mathf.Clamp(rotkapak, MinClamp, MaxClamp);
               
                LeftLid.transform.localEulerAngles =

@@ -167,6 +167,8 @@ namespace Game.Tests
                 "saatKapakTurn.OnMouseDown", "touch=Moved:-5,0", "frames=2", "saatKapakTurn.OnMouseUp");
             Assert.Equal(0, Get<camrotpiano>().saatkapakacik);
             Assert.Equal(86f, Get<saatKapakTurn>().LeftLid.transform.localEulerAngles.y, 2);
+            Then("saatKapakTurn.OnMouseDown", "touch=Moved:-5,0", "frames=2", "saatKapakTurn.OnMouseUp");
+            Assert.Equal(81f, Get<saatKapakTurn>().LeftLid.transform.localEulerAngles.y, 2);   // a new press starts from there
             Then("saatKapakTurn.OnMouseDown", "touch=Moved:-30,0", "frames=1", "touch=Moved:-30,0", "frames=2", "saatKapakTurn.OnMouseUp");
             Assert.Equal(1, Get<camrotpiano>().saatkapakacik);
             Assert.True(Get<camrotpiano>().saatust.activeSelf && Saw("PlayOneShot audisrc audiclp 0.5"));
