@@ -35,8 +35,9 @@ public class anahtarcont : MonoBehaviour {
         }
 
         // Past 180 degrees the sign of the turn is inverted.
+        Vector3 hiz = theSpeed;
         if (xx > 180) {
-            theSpeed = -theSpeed;
+            hiz = -theSpeed;
         }
         if (xx < 3) {
             // Once the Z angle falls below 3, the speed stays 0 and is never restored, so the key
@@ -45,6 +46,6 @@ public class anahtarcont : MonoBehaviour {
         }
 
 
-        two.transform.Rotate(Vector3.forward * theSpeed.x * rotationSpeed, Space.World);
+        two.transform.Rotate(Vector3.forward * hiz.x * rotationSpeed, Space.World);
     }
 }

@@ -56,10 +56,11 @@ public class kutuacma : MonoBehaviour {
 			
 			theSpeed = Vector3.Lerp(theSpeed, Vector3.zero, t);
 		}
-		// Between 1 and 150 degrees of X the speed flips sign every frame.
+		// Between 1 and 150 degrees of X the turn runs the other way.
+		Vector3 hiz = theSpeed;
 		if(xx > 1 && xx < 150)
 		{
-			theSpeed = -theSpeed;
+			hiz = -theSpeed;
 		}
 		// An exact float comparison, so this matches only if the Euler yaw comes out as exactly
 		// 180.
@@ -68,7 +69,7 @@ public class kutuacma : MonoBehaviour {
 			rotationSpeed=0;
 			boxs.enabled=true;
 		}
-		two.transform.Rotate(Vector3.right * -theSpeed.y * rotationSpeed, Space.World);
+		two.transform.Rotate(Vector3.right * -hiz.y * rotationSpeed, Space.World);
 
 
 		

@@ -60,12 +60,13 @@ public class kutukapak : MonoBehaviour {
 			
 		}
 
-		// Between 250 and 355 degrees the speed flips sign every frame.
+		// Between 250 and 355 degrees the turn runs the other way.
+		Vector3 hiz = theSpeed;
 		if(xx > 250 && xx < 355)
 		{
-			theSpeed = -theSpeed;
+			hiz = -theSpeed;
 		}
-		two.transform.Rotate(Vector3.forward * theSpeed.y * rotationSpeed, Space.World);
+		two.transform.Rotate(Vector3.forward * hiz.y * rotationSpeed, Space.World);
 
 
 		

@@ -63,14 +63,14 @@ public class machkol1 : MonoBehaviour
             rotationSpeed = 0f;
             coll.enabled = true;
         }
-        // While xx is below 0 the sign of theSpeed flips every frame, so that motion goes back and
-        // forth.
+        // While xx is below 0 the turn runs the other way.
+        Vector3 hiz = theSpeed;
         if (xx < 0)
         {
-            theSpeed = -theSpeed;
+            hiz = -theSpeed;
         }
-        two.transform.Rotate(Vector3.right * theSpeed.x * rotationSpeed, Space.Self);
-        two.transform.Rotate(Vector3.right * -theSpeed.y * rotationSpeed, Space.Self);
+        two.transform.Rotate(Vector3.right * hiz.x * rotationSpeed, Space.Self);
+        two.transform.Rotate(Vector3.right * -hiz.y * rotationSpeed, Space.Self);
 
     }
 

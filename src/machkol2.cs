@@ -53,11 +53,12 @@ public class machkol2 : MonoBehaviour
         {
             rotationSpeed = 0f;
         }
-        // In the range above -71 the stored speed flips sign every frame.
+        // In the range above -71 the turn runs the other way.
+        Vector3 hiz = theSpeed;
         if (xx > -71)
         {
-            theSpeed = -theSpeed;
+            hiz = -theSpeed;
         }
-        two.transform.Rotate(Vector3.up * theSpeed.x * rotationSpeed, Space.Self);
+        two.transform.Rotate(Vector3.up * hiz.x * rotationSpeed, Space.Self);
     }
 }

@@ -52,12 +52,13 @@ public class pascaldoor : MonoBehaviour
         {
             rotationSpeed = 0f;
         }
+        Vector3 hiz = theSpeed;
         if (xx < 0f)
         {
-            theSpeed = -theSpeed;
+            hiz = -theSpeed;
         }
-        transform.Rotate(Vector3.right * theSpeed.x * rotationSpeed, Space.World);
+        transform.Rotate(Vector3.right * hiz.x * rotationSpeed, Space.World);
         // one turns opposite to this object, six times faster (30 vs 5), until xx passes 10.
-        one.transform.Rotate(Vector3.right * -theSpeed.x * oneRotationSpeed, Space.World);
+        one.transform.Rotate(Vector3.right * -hiz.x * oneRotationSpeed, Space.World);
     }
 }

@@ -52,13 +52,14 @@ public class pascaldoor3 : MonoBehaviour
         {
             rotationSpeed = 0f;
         }
-        // While xx is positive the speed is negated each frame before use.
+        // While xx is positive the turn runs the other way.
+        Vector3 hiz = theSpeed;
         if (xx > 0f)
         {
-            theSpeed = -theSpeed;
+            hiz = -theSpeed;
         }
-        two.transform.Rotate(Vector3.right * theSpeed.x * rotationSpeed, Space.World);
+        two.transform.Rotate(Vector3.right * hiz.x * rotationSpeed, Space.World);
         // one turns opposite to two.
-        one.transform.Rotate(Vector3.right * -theSpeed.x * oneRotationSpeed, Space.World);
+        one.transform.Rotate(Vector3.right * -hiz.x * oneRotationSpeed, Space.World);
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -151,6 +152,26 @@ namespace Game.Tests
             Play("pascaldoor2", "pascaldoor2.OnMouseDown", "touch=Began:0,0@500,500", "frames=1", "touch=Moved:40,0", "frames=1",
                 "touch=Moved:40,0", "frames=1", "touch=Ended", "frames=1", "touch=Stationary", "frames=1", "pascaldoor2.OnMouseUp", "frames=1");
             Assert.True(Saw("Text statusText \"finis\"") && Get<pascaldoor2>().xx > 30);
+        }
+
+        [Fact]
+        public void ReleasedDoorsLeversKeyAndBoxLidsCoastOneWayWhereTheTurnIsInverted()
+        {
+            // How far xx moves in the ten frames after the first frame of coasting.
+            float Coast(string script, string axis, int frames, Func<float> xx, params string[] start)
+            {
+                Play(script, start.Concat(new[] { script + ".OnMouseDown", "mouse=0:down", "axis=" + axis, "frames=" + frames, "mouse=0:up", "frames=1" }).ToArray());
+                var first = xx();
+                Then("frames=10");
+                return xx() - first;
+            }
+            Assert.True(Coast("anahtarcont", "Mouse X:1", 10, () => Get<anahtarcont>().xx, "anahtarcont.two.transform.eulerAngles=0,0,270") > 5);
+            Assert.True(Coast("pascaldoor", "Mouse X:-1", 4, () => Get<pascaldoor>().xx, "pascaldoor.two=@pascaldoor", "pascaldoor.transform.eulerAngles=-30,0,0") < -5);
+            Assert.True(Coast("pascaldoor3", "Mouse X:1", 4, () => Get<pascaldoor3>().xx, "pascaldoor3.two.transform.eulerAngles=30,0,0") > 5);
+            Assert.True(Coast("machkol1", "Mouse X:1", 6, () => Get<machkol1>().xx, "machkol1.two.transform.eulerAngles=20,90,0") < -5);
+            Assert.True(Coast("machkol2", "Mouse X:1", 6, () => Get<machkol2>().xx) > 5);
+            Assert.True(Coast("kutuacma", "Mouse Y:1", 4, () => Get<kutuacma>().xx, "kutuacma.two.transform.eulerAngles=30,0,0") > 5);
+            Assert.True(Coast("kutukapak", "Mouse Y:1", 6, () => Get<kutukapak>().xx, "kutukapak.two.transform.eulerAngles=0,0,300") < -2);
         }
 
         [Fact]
