@@ -30,6 +30,7 @@ public class machnecont : MonoBehaviour
     public float tus4 = 15f;
     public float tus5 = 20f;
     public float animspeedtus = 4f;
+    public int bolumcont;
    
     public Material mat1;
     public Material mat2;
@@ -65,15 +66,18 @@ public class machnecont : MonoBehaviour
     {
         anim.Play("tusan1");
         anim["tusan1"].speed = animspeedtus;
-        // tus1 starts at 0 and caps at 3; the fourth and later presses stay at 3. Press n lights
-        // lamp n, and lamps are never switched back off.
+        // tus1 starts at 0 and counts to 3; the fourth press puts it back to 0 and its three lamps
+        // out (mat1). Press n lights lamp n.
         if (tus1 < 3f)
         {
             tus1++;
         }
         else
         {
-            tus1 = 3f;
+            tus1 = 0f;
+            rendlamp1.material = mat1;
+            rendlamp2.material = mat1;
+            rendlamp3.material = mat1;
         }
         
         if (tus1 == 1)
@@ -102,7 +106,10 @@ public class machnecont : MonoBehaviour
         }
         else
         {
-            tus2 = 8f;
+            tus2 = 5f;
+            rendlamp4.material = mat1;
+            rendlamp5.material = mat1;
+            rendlamp6.material = mat1;
         }
         
        
@@ -131,7 +138,10 @@ public class machnecont : MonoBehaviour
         }
         else
         {
-            tus3 = 13f;
+            tus3 = 10f;
+            rendlamp7.material = mat1;
+            rendlamp8.material = mat1;
+            rendlamp9.material = mat1;
         }
         
        
@@ -153,14 +163,17 @@ public class machnecont : MonoBehaviour
     {
         anim3.Play("tusan4");
         anim3["tusan4"].speed = animspeedtus;
-        // tus4 starts at 15 and caps at 18.
+        // tus4 starts at 15 and counts to 18, then starts again.
         if (tus4 < 18f)
         {
             tus4++;
         }
         else
         {
-            tus4 = 18f;
+            tus4 = 15f;
+            rendlamp10.material = mat1;
+            rendlamp11.material = mat1;
+            rendlamp12.material = mat1;
         }
         
        
@@ -189,7 +202,10 @@ public class machnecont : MonoBehaviour
         }
         else
         {
-            tus5 = 23f;
+            tus5 = 20f;
+            rendlamp13.material = mat1;
+            rendlamp14.material = mat1;
+            rendlamp15.material = mat1;
         }
         
        
@@ -212,13 +228,11 @@ public class machnecont : MonoBehaviour
         anim5.Play("tusan6");
         anim5["tusan6"].speed = animspeedtus;
         // The pattern needed is 2, 3, 1, 3, 1 presses on buttons 1 to 5 (for example tus2 5 plus 3
-        // is 8). Because each count is capped, extra presses on the buttons that need 3 do no
-        // harm. Button 1 needs exactly 2 presses and buttons 3 and 5 need exactly 1, and nothing
-        // here resets them.
-        if (tus1 == 2 && tus2 == 8 && tus3 == 11 && tus4 == 18 && tus5 == 21)
+        // is 8). A count pressed past its third press starts again, so an overshoot can be
+        // pressed round. The sequence starts once.
+        if (bolumcont == 0 && tus1 == 2 && tus2 == 8 && tus3 == 11 && tus4 == 18 && tus5 == 21)
         {
-            // There is no guard, so pressing it again while the pattern still matches starts
-            // another sequence that overlaps the first.
+            bolumcont = 1;
             StartCoroutine(bolumbir());
         }
     }

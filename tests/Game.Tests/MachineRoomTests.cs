@@ -242,9 +242,11 @@ namespace Game.Tests
             Play("machnecont", "machnecont.tuss1", "machnecont.tuss6", "seconds=3");
             Assert.False(Saw("Play anim tup1s \"tup1\"")); // wrong pattern
             Then("machnecont.tuss1", "machnecont.tuss2", "machnecont.tuss2", "machnecont.tuss2", "machnecont.tuss2", "machnecont.tuss3",
+                Repeat("machnecont.tuss2", 3), Repeat("machnecont.tuss3", 4), // overshot: a fourth press starts the count again
                 "machnecont.tuss4", "machnecont.tuss4", "machnecont.tuss4", "machnecont.tuss5", "machnecont.tuss6", "seconds=21");
             var k = Get<machnecont>();
             Assert.Equal(8f, k.tus2);
+            Assert.True(Saw("Material rendlamp4 = mat1") && Saw("Material rendlamp9 = mat1") && k.rendlamp9.material == k.mat1);
             Assert.True(Saw("Material rendlamp2 = mat3") && Saw("Material rendlamp13 = mat3") && !Saw("Material rendlamp3 = mat3"));
             Assert.Equal(2, Count("Speed anim anim5 \"tusan6\" 4"));
             Assert.True(Saw("Play anim tup1s \"tup1\"") && Saw("Play anim tup5s \"tup51\""));
