@@ -1021,10 +1021,8 @@ public class camerafollow : MonoBehaviour {
 			machtupcontr = 0;
 		}
 
-		// This branch sets the back button active, while every other branch hides it. If it is the
-		// last flag raised, the button stays visible after returning.
 		if (machgiriscont == 1) {
-			backbutuı.SetActive(true);
+			backbutuı.SetActive(false);
 			cam1.enabled = true;
 			cam2.enabled = false;
 			cam1a.enabled = true;

@@ -25,6 +25,8 @@ namespace Game.Tests
             Assert.True(Saw("Play anim anms \"masa1acik\"") && Saw("Speed anim anms \"masa1kapali\" 1.5") && cf.masa1b.activeSelf);
             Assert.False(Saw("SetActive machanahtarkeyal true")); // the key view is look-only before power-on
             Assert.Equal(0, cf.machanahtarcont);
+            Then("camerafollow.machtusg", "frames=1", "camerafollow.backbutton");
+            Assert.True(cf.machtusbut.activeSelf && !cf.machbut1.activeSelf && !cf.backbutuı.activeSelf); // back from the keypad: nothing left to undo
 
             Play("camfollowfirstscene", "camfollowfirstscene.kapakikituc.position=0,0,-10", "camfollowfirstscene.kapakikigucc", "frames=2");
             var cs = Get<camfollowfirstscene>();
