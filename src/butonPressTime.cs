@@ -39,6 +39,7 @@ public class butonPressTime : MonoBehaviour
         {
             anmButon.Play("butonBig");
             anmButon["butonBig"].speed = -2;
+            anmButon["butonBig"].time = anmButon["butonBig"].length;
             ButonBuyuk = false;
         }
     }

@@ -222,6 +222,7 @@ namespace Game.Tests
             Assert.Empty(Host.Effects); // released before 3 s
             Then(Repeat("butonPressTime.ButonPressinven", 185).Concat(new[] { "butonPressTime.ButonUppinven" }).ToArray());
             Assert.True(Saw("Speed anim anmButon \"butonBig\" 2") && Host.Effects.Last() == "Speed anim anmButon \"butonBig\" -2");
+            Assert.Equal(1f, Get<butonPressTime>().anmButon["butonBig"].time); // the shrink plays back from the clip's end
         }
 
         [Fact]

@@ -87,6 +87,8 @@ namespace UnityEngine
         /// <summary>Printed when set, after the Play it belongs to.</summary>
         public float speed { get { return speedValue; } set { speedValue = value; Host.Effect("Speed anim " + owner.name + " \"" + name + "\" " + Host.Num(value)); } }
         public float time;
+        /// <summary>The clip's length: one second, as the stand-in's AnimationClip.</summary>
+        public float length = 1f;
         public bool enabled;
     }
 
