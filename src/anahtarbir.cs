@@ -43,6 +43,7 @@ public class anahtarbir : MonoBehaviour
     void Start()
     {
         currenttr = Pivot1;
+        lastEulerZ = two.transform.rotation.eulerAngles.z;
     }
 
     // Update is called once per frame
@@ -59,13 +60,13 @@ public class anahtarbir : MonoBehaviour
         }
 
 
-        // audi plays each time the y angle has moved more than zRotLimit degrees since the last
+        // audi plays each time the z angle has moved more than zRotLimit degrees since the last
         // click.
-        zRotCounter += (two.transform.rotation.eulerAngles.y - lastEulerZ);
+        zRotCounter += (two.transform.rotation.eulerAngles.z - lastEulerZ);
 
-        // Remember this frames value of eulerAngles.y
+        // Remember this frames value of eulerAngles.z
         // in order to check in next frame if the rotation has changed
-        lastEulerZ = two.transform.rotation.eulerAngles.y;
+        lastEulerZ = two.transform.rotation.eulerAngles.z;
 
         // check if the rotation has changed
         // and play audio clip, if needed

@@ -280,6 +280,10 @@ namespace Game.Tests
             Play("rotateobj", "axis=Mouse X:-1", "rotateobj.OnMouseDrag", "frames=1", "seconds=0.6");
             Assert.True(Saw("Log duss") && Saw("Log tamam") && Get<rotateobj>().rotSpeed == 10);
             Assert.Equal(0f, Get<rotateobj>().transform.rotation.x);
+            Play("anahtarbir", "anahtarbir+AudioSource", "anahtarbir.two.transform.eulerAngles=0,0,90", "anahtarbir.OnMouseDown", "touch=Moved:10,0", "frames=1",
+                "touch=Moved:10,0", "frames=1");
+            Assert.Equal(30f, Get<anahtarbir>().two.transform.eulerAngles.z, 2);
+            Assert.Equal(1, Count("Play audio anahtarbir audi")); // the key's turn about z clicks
             Play("kapakbiracik", "frames=1", "kapakbiracik.acik=1", "frames=1");
             Assert.True(Get<kapakbiracik>().but1.enabled && Get<kapakbiracik>().but3.enabled);
         }
