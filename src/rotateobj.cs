@@ -24,8 +24,9 @@ public GameObject target;
                  {
                      Debug.Log("carp");
                     
-                     // Below -4 dragging stops until rotSpeed is set again.
+                     // Below -4 dragging stops until the rotation resets, as above 0.
                      rotSpeed = 0;
+                     StartCoroutine(crtn());
                  }
                     // Above 0 the rotation resets after 0.5 s and speed goes back to 10. A new
                     // coroutine starts on each physics step while the value stays above 0.

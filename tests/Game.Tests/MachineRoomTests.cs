@@ -277,6 +277,8 @@ namespace Game.Tests
             Play("rotateobj", new[] { "axis=Mouse X:1" }.Concat(Repeat("rotateobj.OnMouseDrag", 5)).Concat(new[] { "frames=1", "rotateobj.OnMouseDrag", "frames=1" }).ToArray());
             Assert.Equal(-4.226f, Get<rotateobj>().TiltAngle, 2);
             Assert.True(Saw("Log carp") && Get<rotateobj>().rotSpeed == 0);
+            Then("seconds=0.6");
+            Assert.True(Get<rotateobj>().rotSpeed == 10 && Get<rotateobj>().transform.rotation == Quaternion.identity); // not locked for good
             Play("rotateobj", "axis=Mouse X:-1", "rotateobj.OnMouseDrag", "frames=1", "seconds=0.6");
             Assert.True(Saw("Log duss") && Saw("Log tamam") && Get<rotateobj>().rotSpeed == 10);
             Assert.Equal(0f, Get<rotateobj>().transform.rotation.x);
