@@ -1022,6 +1022,7 @@ public class cameraElect : MonoBehaviour
         {
                 CekmBirAnm.Play("cekmBir");
                 CekmBirAnm["cekmBir"].speed = -2;
+                CekmBirAnm["cekmBir"].time = CekmBirAnm["cekmBir"].length;
             audiSource.PlayOneShot(CekmeceKapakS,1);
             cekmbirAcik = 0;
                 cekmecebirBT.SetActive(true);
@@ -1031,6 +1032,7 @@ public class cameraElect : MonoBehaviour
             {
                 CekmikiAnm.Play("cekmiki");
                 CekmikiAnm["cekmiki"].speed = -2;
+                CekmikiAnm["cekmiki"].time = CekmikiAnm["cekmiki"].length;
             audiSource.PlayOneShot(CekmeceKapakS,1);
             cekmikiAcik = 0;
                 cekmecebirBT.SetActive(true);

@@ -720,6 +720,7 @@ public class cameraFolowOptical: MonoBehaviour
             //cekmecenin animasyonunu ac
             anmSolCekmece.Play("masaSolCekm");
             anmSolCekmece["masaSolCekm"].speed = -1f;
+            anmSolCekmece["masaSolCekm"].time = anmSolCekmece["masaSolCekm"].length;
             //ses efektlerini ekle
             cekmeceSrc.PlayOneShot(cekmecekapa, 0.7f);
             CekmSol = 0;
@@ -729,6 +730,7 @@ public class cameraFolowOptical: MonoBehaviour
             //cekmecenin animasyonunu ac
             anmSagCekmece.Play("masaSagCekm");
             anmSagCekmece["masaSagCekm"].speed = -1f;
+            anmSagCekmece["masaSagCekm"].time = anmSagCekmece["masaSagCekm"].length;
             //ses ekleme
             cekmeceSrc.PlayOneShot(cekmecekapa, 0.7f);
             CekmSag = 0;

@@ -55,6 +55,7 @@ namespace Game.Tests
 
             Then("cameraElect.BackButton", "frames=60");
             Assert.True(Saw("Speed anim CekmBirAnm \"cekmBir\" -2") && Saw("PlayOneShot audiSource CekmeceKapakS 1"));
+            Assert.Equal(1f, cam.CekmBirAnm["cekmBir"].time); // the close plays back from the clip's end
             Assert.Equal(0, cam.cekmbirAcik);
             Assert.Same(cam.normalMount, cam.currentMount);
             Assert.True(cam.cam1.enabled && !cam.cam2.enabled && cam.backButtons.activeSelf == false);

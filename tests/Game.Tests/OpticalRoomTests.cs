@@ -26,6 +26,7 @@ namespace Game.Tests
             Then("cameraFolowOptical.CekmeceSagSc", "cameraFolowOptical.backButonCam", "cameraFolowOptical.backButonCam");
             Assert.True(Saw("Speed anim anmSagCekmece \"masaSagCekm\" 2") && Saw("PlayOneShot cekmeceSrc cekmeceac 0.7"));
             Assert.True(Saw("Speed anim anmSagCekmece \"masaSagCekm\" -1"));
+            Assert.Equal(1f, cam.anmSagCekmece["masaSagCekm"].time); // the close plays back from the clip's end
             Assert.Equal(1, Count("PlayOneShot cekmeceSrc cekmecekapa 0.7"));   // the second back press closes nothing
             Assert.Same(cam.cam1, cam.cameraComp);
             Assert.Same(cam.normalMount, cam.currentMount);
