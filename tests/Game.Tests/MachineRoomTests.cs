@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -24,6 +25,8 @@ namespace Game.Tests
             Assert.True(Saw("Play anim anms \"masa1acik\"") && Saw("Speed anim anms \"masa1kapali\" 1.5") && cf.masa1b.activeSelf);
             Assert.False(Saw("SetActive machanahtarkeyal true")); // the key view is look-only before power-on
             Assert.Equal(0, cf.machanahtarcont);
+            Then("camerafollow.machtusg", "frames=1", "camerafollow.backbutton");
+            Assert.True(cf.machtusbut.activeSelf && !cf.machbut1.activeSelf && !cf.backbutuı.activeSelf); // back from the keypad: nothing left to undo
 
             Play("camfollowfirstscene", "camfollowfirstscene.kapakikituc.position=0,0,-10", "camfollowfirstscene.kapakikigucc", "frames=2");
             var cs = Get<camfollowfirstscene>();
@@ -185,6 +188,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ReleasedDoorsLeversKeyAndBoxLidsCoastOneWayWhereTheTurnIsInverted()
+        {
+            // How far xx moves in the ten frames after the first frame of coasting.
+            float Coast(string script, string axis, int frames, Func<float> xx, params string[] start)
+            {
+                Play(script, start.Concat(new[] { script + ".OnMouseDown", "mouse=0:down", "axis=" + axis, "frames=" + frames, "mouse=0:up", "frames=1" }).ToArray());
+                var first = xx();
+                Then("frames=10");
+                return xx() - first;
+            }
+            Assert.True(Coast("anahtarcont", "Mouse X:1", 10, () => Get<anahtarcont>().xx, "anahtarcont.two.transform.eulerAngles=0,0,270") > 5);
+            Assert.True(Coast("pascaldoor", "Mouse X:-1", 4, () => Get<pascaldoor>().xx, "pascaldoor.two=@pascaldoor", "pascaldoor.transform.eulerAngles=-30,0,0") < -5);
+            Assert.True(Coast("pascaldoor3", "Mouse X:1", 4, () => Get<pascaldoor3>().xx, "pascaldoor3.two.transform.eulerAngles=30,0,0") > 5);
+            Assert.True(Coast("machkol1", "Mouse X:1", 6, () => Get<machkol1>().xx, "machkol1.two.transform.eulerAngles=20,90,0") < -5);
+            Assert.True(Coast("machkol2", "Mouse X:1", 6, () => Get<machkol2>().xx) > 5);
+            Assert.True(Coast("kutuacma", "Mouse Y:1", 4, () => Get<kutuacma>().xx, "kutuacma.two.transform.eulerAngles=30,0,0") > 5);
+            Assert.True(Coast("kutukapak", "Mouse Y:1", 6, () => Get<kutukapak>().xx, "kutukapak.two.transform.eulerAngles=0,0,300") < -2);
+        }
+
+        [Fact]
         public void TubeAndSgrtPutIntoTheMachineSwitchItOnAndTheKeyCanBeTaken()
         {
             Play("kutumachnscrpt", "kutumachnscrpt.machtupput", "kutumachnscrpt.tupbtnskutu", "kutumachnscrpt.sgrtalindikutu",
@@ -230,6 +253,7 @@ namespace Game.Tests
             Assert.Empty(Host.Effects); // released before 3 s
             Then(Repeat("butonPressTime.ButonPressinven", 185).Concat(new[] { "butonPressTime.ButonUppinven" }).ToArray());
             Assert.True(Saw("Speed anim anmButon \"butonBig\" 2") && Host.Effects.Last() == "Speed anim anmButon \"butonBig\" -2");
+            Assert.Equal(1f, Get<butonPressTime>().anmButon["butonBig"].time); // the shrink plays back from the clip's end
         }
 
         [Fact]
@@ -252,9 +276,11 @@ namespace Game.Tests
             Play("machnecont", "machnecont.tuss1", "machnecont.tuss6", "seconds=3");
             Assert.False(Saw("Play anim tup1s \"tup1\"")); // wrong pattern
             Then("machnecont.tuss1", "machnecont.tuss2", "machnecont.tuss2", "machnecont.tuss2", "machnecont.tuss2", "machnecont.tuss3",
+                Repeat("machnecont.tuss2", 3), Repeat("machnecont.tuss3", 4), // overshot: a fourth press starts the count again
                 "machnecont.tuss4", "machnecont.tuss4", "machnecont.tuss4", "machnecont.tuss5", "machnecont.tuss6", "seconds=21");
             var k = Get<machnecont>();
             Assert.Equal(8f, k.tus2);
+            Assert.True(Saw("Material rendlamp4 = mat1") && Saw("Material rendlamp9 = mat1") && k.rendlamp9.material == k.mat1);
             Assert.True(Saw("Material rendlamp2 = mat3") && Saw("Material rendlamp13 = mat3") && !Saw("Material rendlamp3 = mat3"));
             Assert.Equal(2, Count("Speed anim anim5 \"tusan6\" 4"));
             Assert.True(Saw("Play anim tup1s \"tup1\"") && Saw("Play anim tup5s \"tup51\""));
@@ -282,9 +308,15 @@ namespace Game.Tests
             Play("rotateobj", new[] { "axis=Mouse X:1" }.Concat(Repeat("rotateobj.OnMouseDrag", 5)).Concat(new[] { "frames=1", "rotateobj.OnMouseDrag", "frames=1" }).ToArray());
             Assert.Equal(-4.226f, Get<rotateobj>().TiltAngle, 2);
             Assert.True(Saw("Log carp") && Get<rotateobj>().rotSpeed == 0);
+            Then("seconds=0.6");
+            Assert.True(Get<rotateobj>().rotSpeed == 10 && Get<rotateobj>().transform.rotation == Quaternion.identity); // not locked for good
             Play("rotateobj", "axis=Mouse X:-1", "rotateobj.OnMouseDrag", "frames=1", "seconds=0.6");
             Assert.True(Saw("Log duss") && Saw("Log tamam") && Get<rotateobj>().rotSpeed == 10);
             Assert.Equal(0f, Get<rotateobj>().transform.rotation.x);
+            Play("anahtarbir", "anahtarbir+AudioSource", "anahtarbir.two.transform.eulerAngles=0,0,90", "anahtarbir.OnMouseDown", "touch=Moved:10,0", "frames=1",
+                "touch=Moved:10,0", "frames=1");
+            Assert.Equal(30f, Get<anahtarbir>().two.transform.eulerAngles.z, 2);
+            Assert.Equal(1, Count("Play audio anahtarbir audi")); // the key's turn about z clicks
             Play("kapakbiracik", "frames=1", "kapakbiracik.acik=1", "frames=1");
             Assert.True(Get<kapakbiracik>().but1.enabled && Get<kapakbiracik>().but3.enabled);
         }
