@@ -76,8 +76,8 @@ public class EtextCont : MonoBehaviour
                 {
                     anmPack.ortamasaCoro();
                 }
-                // BlockTime set to 1 stops the timer for good, so the open sequence runs only
-                // once.
+                // Both flags stop the timer; camBase.EtextSc above turns this controller off now that
+                // etextAcik is 1, so the open sequence runs once.
                 kilitTimer = 1;
                 BlockTime = 1;
             }

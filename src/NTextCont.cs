@@ -73,7 +73,8 @@ public class NTextCont : MonoBehaviour
                 {
                     anmPack.ortamasaCoro();
                 }
-                // Both flags set to 1 freeze the timer permanently, so this block never repeats.
+                // Both flags stop the timer; camBase.NtextSc above turns this controller off now that
+                // ntextAcik is 1, so the open sequence runs once.
                 kilitTimer = 1;
                 BlockTime = 1;
             }

@@ -73,7 +73,8 @@ public class StextCont : MonoBehaviour
                 {
                     anmPack.ortamasaCoro();
                 }
-                // BlockTime stays 1 from here on, so the open sequence never repeats.
+                // Both flags stop the timer; camBase.StextSc above turns this controller off now that
+                // stextAcik is 1, so the open sequence runs once.
                 kilitTimer = 1;
                 BlockTime = 1;
             }

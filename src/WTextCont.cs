@@ -73,7 +73,8 @@ public class WTextCont : MonoBehaviour
                 {
                     anmPack.ortamasaCoro();
                 }
-                // Setting both flags stops the timer, so this lock opens only once.
+                // Both flags stop the timer; camBase.WtextSc above turns this controller off now that
+                // wtextAcik is 1, so the open sequence runs once.
                 kilitTimer = 1;
                 BlockTime = 1;
             }
